@@ -392,9 +392,8 @@ namespace TELREVIK.iOS.Native.UIKit
 				{
 					return _ShouldEnableFirstOtherButtonHandler(alertView);
 				}
-				// Without a handler the first other button is reported as disabled, matching the
-				// base default.
-				return false;
+				// Without a handler the first other button is reported as enabled, UIKit's default.
+				return true;
 			}
 			#endregion
 
@@ -537,7 +536,7 @@ namespace TELREVIK.iOS.Native.UIKit
 			set
 			{
 				// Same setup as the event accessors; setting null keeps the private delegate
-				// installed and reverts to the default false.
+				// installed and reverts to the default true.
 				if(_Delegate == null)
 				{
 					_Delegate = new _UIAlertViewDelegate();

@@ -38,8 +38,8 @@ public Func<UIPopoverController, bool> shouldDismissHandler {
         return _Delegate._ShouldDismissHandler;
     }
     set {
-        // Setting null still creates and attaches the private delegate, which then makes
-        // ShouldDismiss return false.
+        // Setting null still creates and attaches the private delegate, which then lets
+        // ShouldDismiss answer true.
         if (_Delegate == null) { _Delegate = new _UIPopoverControllerDelegate(); }
         if (Delegate != _Delegate) { Delegate = _Delegate; }
         _Delegate._ShouldDismissHandler = value;
@@ -195,8 +195,8 @@ internal class _UIPopoverControllerDelegate : UIPopoverControllerDelegate {
 
     public override bool ShouldDismiss(UIPopoverController popoverController) {
         if (_ShouldDismissHandler != null) { return _ShouldDismissHandler(popoverController); }
-        // With no handler, dismissal is refused, because default(bool) is false.
-        return default(bool);
+        // With no handler, dismissal goes ahead, as in UIKit.
+        return true;
     }
 }
 

@@ -785,10 +785,9 @@ namespace TELREVIK.iOS.Native.UIKit
             
             public override bool ShouldChangeCharactersIn(UITextField textField, NSRange range, string aString)
             {
-                // With no handler set, this answers false, so the native side is told not to apply
-                // the proposed change. Setting any other handler or event on this field installs
-                // this delegate, so this false answer then applies too.
-                return _ShouldChangeCharactersInHandler != null ? _ShouldChangeCharactersInHandler(textField, range, aString) : false;
+                // With no handler set, this answers true, as UIKit does for a delegate that lacks
+                // the method, so the change is applied.
+                return _ShouldChangeCharactersInHandler != null ? _ShouldChangeCharactersInHandler(textField, range, aString) : true;
             }
             
             public override void DidBeginEditing(UITextField textField)
@@ -807,31 +806,27 @@ namespace TELREVIK.iOS.Native.UIKit
             
             public override bool ShouldBeginEditing(UITextField textField)
             {
-                // An unset handler answers false rather than deferring to a default. Once this
-                // delegate is installed through any other handler or event, the field refuses to
-                // begin editing until this handler is supplied.
-                return _ShouldBeginEditingHandler != null ? _ShouldBeginEditingHandler(textField) : false;
+                // An unset handler answers true, UIKit's default, so installing this delegate
+                // through any other handler or event leaves the field free to begin editing.
+                return _ShouldBeginEditingHandler != null ? _ShouldBeginEditingHandler(textField) : true;
             }
             
             public override bool ShouldClear(UITextField textField)
             {
-                // Returns false when no handler is set, so the clear button is told not to clear
-                // while this delegate is installed.
-                return _ShouldClearHandler != null ? _ShouldClearHandler(textField) : false;
+                // Returns true when no handler is set, so the clear button clears.
+                return _ShouldClearHandler != null ? _ShouldClearHandler(textField) : true;
             }
             
             public override bool ShouldEndEditing(UITextField textField)
             {
-                // Returns false when no handler is set, so an installed delegate tells the field
-                // it may not end editing unless a handler answers true.
-                return _ShouldEndEditingHandler != null ? _ShouldEndEditingHandler(textField) : false;
+                // Returns true when no handler is set, so the field may end editing.
+                return _ShouldEndEditingHandler != null ? _ShouldEndEditingHandler(textField) : true;
             }
             
             public override bool ShouldReturn(UITextField textField)
             {
-                // Returns false when no handler is set; the return key's default processing is
-                // told not to run.
-                return _ShouldReturnHandler != null ? _ShouldReturnHandler(textField) : false;
+                // Returns true when no handler is set, so the return key's default processing runs.
+                return _ShouldReturnHandler != null ? _ShouldReturnHandler(textField) : true;
             }
             
         }

@@ -672,8 +672,8 @@ namespace TELREVIK.iOS.Native.UIKit
                 }
                 else
                 {
-                    // With no handler set, every load request is refused, including the first one.
-                    return false;
+                    // With no handler set, every load request goes ahead, as in UIKit.
+                    return true;
                 }
             }
 

@@ -1,5 +1,4 @@
 using TELREVIK.iOS.Native.Foundation;
-using TELREVIK.iOS.Native.StoreKit;
 using TELREVIK.iOS.Native.UIKit;
 using UnityEngine;
 

@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using TELREVIK.Core.Utils;
 using TELREVIK.iOS.Native.Foundation;
 using TELREVIK.iOS.Native.Internals;
 using TELREVIK.iOS.Native.UIKit;
