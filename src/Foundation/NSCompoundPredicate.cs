@@ -106,14 +106,14 @@ namespace TELREVIK.iOS.Native.Foundation
 #region Static methods
 
         /// <summary>
-        /// The result is typed as NSPredicate, so callers cast it when they need compound-predicate
-        /// members.
+        /// The result is typed as NSPredicate but wrapped as NSCompoundPredicate, so callers cast
+        /// it when they need compound-predicate members.
         /// </summary>
         public static NSPredicate AndPredicate(object[] subpredicates) {
             string uuid = UP_NSCompoundPredicate_andPredicateWithSubpredicates_(_Serializer._Serialize(subpredicates));
 
 
-            return _ObjectCache._Create(typeof(NSPredicate), uuid) as NSPredicate;
+            return _ObjectCache._Create(typeof(NSCompoundPredicate), uuid) as NSPredicate;
         }
 
 
@@ -124,7 +124,7 @@ namespace TELREVIK.iOS.Native.Foundation
             string uuid = UP_NSCompoundPredicate_notPredicateWithSubpredicate_((predicate == null) ? "" : predicate.Uuid);
 
 
-            return _ObjectCache._Create(typeof(NSPredicate), uuid) as NSPredicate;
+            return _ObjectCache._Create(typeof(NSCompoundPredicate), uuid) as NSPredicate;
         }
 
 
@@ -132,7 +132,7 @@ namespace TELREVIK.iOS.Native.Foundation
             string uuid = UP_NSCompoundPredicate_orPredicateWithSubpredicates_(_Serializer._Serialize(subpredicates));
 
 
-            return _ObjectCache._Create(typeof(NSPredicate), uuid) as NSPredicate;
+            return _ObjectCache._Create(typeof(NSCompoundPredicate), uuid) as NSPredicate;
         }
 
 
