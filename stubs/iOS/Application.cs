@@ -1,0 +1,62 @@
+// Stand-in for the iPhone: the shared application, with its key window, badge, status bar, network
+// indicator, and the URL schemes that the phone opens.
+using System;
+using System.Collections.Generic;
+
+namespace iOSDevice
+{
+    public static partial class Device
+    {
+        static readonly HashSet<string> openedSchemes = new HashSet<string> { "http", "https", "mailto", "tel" };
+
+        /// <summary>The shared application starts with a key window, whose root view controller has a view.</summary>
+        static Obj App()
+        {
+            Obj app = Singleton("UIApplication");
+            if (app["keyWindow"] != null) return app;
+            Obj window = Singleton("UIWindow", "keyWindow"), root = New("UIViewController");
+            window["frame"] = Values.Ser(Screen);
+            window["rootViewController"] = root.Uuid;
+            Obj view = ControllerView(root);
+            Link(window, view, "superview", "subviews");
+            SetWindow(view, window.Uuid);
+            app["keyWindow"] = window.Uuid;
+            SetItems(app, "windows", new[] { window });
+            return app;
+        }
+
+        static object UP_UIApplication_sharedApplication(Call c) { return App(); }
+
+        static object UP_UIApplication_get_windows(Call c) { return Values.Ser(Items(c.Self, "windows")); }
+
+        static object UP_UIApplication_setStatusBarHidden_withAnimation_(Call c)
+        {
+            c.Self["statusBarHidden"] = c[1];
+            return null;
+        }
+
+        static object UP_UIApplication_setStatusBarStyle_animated_(Call c)
+        {
+            c.Self["statusBarStyle"] = c[1];
+            return null;
+        }
+
+        static bool CanOpen(Obj url)
+        {
+            if (url == null) return false;
+            string scheme = Handle("UP_NSURL_scheme", new[] { url.Uuid });
+            if (scheme == null && Uri.TryCreate(url["URLString"], UriKind.Absolute, out Uri uri)) scheme = uri.Scheme;
+            return scheme != null && openedSchemes.Contains(scheme.ToLowerInvariant());
+        }
+
+        static object UP_UIApplication_canOpenURL_(Call c) { return CanOpen(c.Obj(1)); }
+
+        /// <summary>Opens the URL when the phone handles its scheme, and keeps it as the last URL opened.</summary>
+        static object UP_UIApplication_openURL_(Call c)
+        {
+            if (!CanOpen(c.Obj(1))) return false;
+            c.Self["openedURL"] = c[1];
+            return true;
+        }
+    }
+}
