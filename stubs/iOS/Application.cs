@@ -10,24 +10,24 @@ namespace iOSDevice
         static readonly HashSet<string> openedSchemes = new HashSet<string> { "http", "https", "mailto", "tel" };
 
         /// <summary>The shared application starts with a key window, whose root view controller has a view.</summary>
-        static Obj App()
+        static Obj SharedApplication()
         {
             Obj app = Singleton("UIApplication");
             if (app["keyWindow"] != null) return app;
             Obj window = Singleton("UIWindow", "keyWindow"), root = New("UIViewController");
-            window["frame"] = Values.Ser(Screen);
+            window["frame"] = Values.Ser(ScreenBounds);
             window["rootViewController"] = root.Uuid;
             Obj view = ControllerView(root);
-            Link(window, view, "superview", "subviews");
+            LinkChild(window, view, "superview", "subviews");
             SetWindow(view, window.Uuid);
             app["keyWindow"] = window.Uuid;
-            SetItems(app, "windows", new[] { window });
+            SetObjList(app, "windows", new[] { window });
             return app;
         }
 
-        static object UP_UIApplication_sharedApplication(Call c) { return App(); }
+        static object UP_UIApplication_sharedApplication(Call c) { return SharedApplication(); }
 
-        static object UP_UIApplication_get_windows(Call c) { return Values.Ser(Items(c.Self, "windows")); }
+        static object UP_UIApplication_get_windows(Call c) { return Values.Ser(ObjList(c.Self, "windows")); }
 
         static object UP_UIApplication_setStatusBarHidden_withAnimation_(Call c)
         {
@@ -41,7 +41,7 @@ namespace iOSDevice
             return null;
         }
 
-        static bool CanOpen(Obj url)
+        static bool CanOpenURL(Obj url)
         {
             if (url == null) return false;
             string scheme = Handle("UP_NSURL_scheme", new[] { url.Uuid });
@@ -49,12 +49,12 @@ namespace iOSDevice
             return scheme != null && openedSchemes.Contains(scheme.ToLowerInvariant());
         }
 
-        static object UP_UIApplication_canOpenURL_(Call c) { return CanOpen(c.Obj(1)); }
+        static object UP_UIApplication_canOpenURL_(Call c) { return CanOpenURL(c.Obj(1)); }
 
         /// <summary>Opens the URL when the phone handles its scheme, and keeps it as the last URL opened.</summary>
         static object UP_UIApplication_openURL_(Call c)
         {
-            if (!CanOpen(c.Obj(1))) return false;
+            if (!CanOpenURL(c.Obj(1))) return false;
             c.Self["openedURL"] = c[1];
             return true;
         }

@@ -14,7 +14,7 @@ namespace iOSDevice
 
         static Obj ControllerView(Obj controller)
         {
-            if (Find(controller["view"]) == null) controller["view"] = NewView("UIView", Screen).Uuid;
+            if (Find(controller["view"]) == null) controller["view"] = NewView("UIView", ScreenBounds).Uuid;
             return Find(controller["view"]);
         }
 
@@ -29,7 +29,7 @@ namespace iOSDevice
                 presenter["presentedViewController"] = shown.Uuid;
                 shown["presentingViewController"] = presenter.Uuid;
             }
-            Complete(c[3]);
+            RunCompletion(c[3]);
             return null;
         }
 
@@ -45,11 +45,11 @@ namespace iOSDevice
                 presenter["presentedViewController"] = shown["presentingViewController"] = null;
                 presenter = shown;
             }
-            Complete(c[2]);
+            RunCompletion(c[2]);
             return null;
         }
 
-        static void Complete(string block)
+        static void RunCompletion(string block)
         {
             if (string.IsNullOrEmpty(block)) return;
             Callback(block, "{}");
@@ -59,78 +59,78 @@ namespace iOSDevice
         static object UP_UIViewController_addChildViewController_(Call c)
         {
             Obj child = c.Obj(1);
-            if (child != null && child != c.Self) Link(c.Self, child, "parentViewController", "childViewControllers");
+            if (child != null && child != c.Self) LinkChild(c.Self, child, "parentViewController", "childViewControllers");
             return null;
         }
 
         static object UP_UIViewController_removeFromParentViewController(Call c)
         {
-            Unlink(c.Self, "parentViewController", "childViewControllers");
+            UnlinkChild(c.Self, "parentViewController", "childViewControllers");
             return null;
         }
 
-        static object UP_UIViewController_get_childViewControllers(Call c) { return Values.Ser(Items(c.Self, "childViewControllers")); }
+        static object UP_UIViewController_get_childViewControllers(Call c) { return Values.Ser(ObjList(c.Self, "childViewControllers")); }
 
         /// <summary>The nearest navigation controller among the controller's parents.</summary>
         static object UP_UIViewController_get_navigationController(Call c)
         {
             for (Obj parent = Find(c.Self["parentViewController"]); parent != null; parent = Find(parent["parentViewController"]))
-                if (IsA(parent, "UINavigationController")) return parent;
+                if (IsKindOfClass(parent, "UINavigationController")) return parent;
             return null;
         }
 
         // ---- UINavigationController ----
 
-        static List<Obj> Stack(Obj nav) { return Items(nav, "childViewControllers"); }
+        static List<Obj> NavStack(Obj nav) { return ObjList(nav, "childViewControllers"); }
 
-        static object UP_UINavigationController_get_viewControllers(Call c) { return Values.Ser(Stack(c.Self)); }
+        static object UP_UINavigationController_get_viewControllers(Call c) { return Values.Ser(NavStack(c.Self)); }
 
-        static object UP_UINavigationController_get_topViewController(Call c) { return Stack(c.Self).LastOrDefault(); }
+        static object UP_UINavigationController_get_topViewController(Call c) { return NavStack(c.Self).LastOrDefault(); }
 
         /// <summary>A controller presented on the navigation controller, else the top one.</summary>
         static object UP_UINavigationController_get_visibleViewController(Call c)
         {
-            return Find(c.Self["presentedViewController"]) ?? Stack(c.Self).LastOrDefault();
+            return Find(c.Self["presentedViewController"]) ?? NavStack(c.Self).LastOrDefault();
         }
 
         static object UP_UINavigationController_pushViewController_animated_(Call c)
         {
             Obj controller = c.Obj(1);
-            if (controller != null && controller != c.Self) Link(c.Self, controller, "parentViewController", "childViewControllers");
+            if (controller != null && controller != c.Self) LinkChild(c.Self, controller, "parentViewController", "childViewControllers");
             return null;
         }
 
         /// <summary>Pops the controllers above the first keep ones; returns them.</summary>
-        static List<Obj> PopTo(Obj nav, int keep)
+        static List<Obj> PopToCount(Obj nav, int keep)
         {
-            List<Obj> popped = Stack(nav).Skip(keep).ToList();
-            foreach (Obj controller in popped) Unlink(controller, "parentViewController", "childViewControllers");
+            List<Obj> popped = NavStack(nav).Skip(keep).ToList();
+            foreach (Obj controller in popped) UnlinkChild(controller, "parentViewController", "childViewControllers");
             return popped;
         }
 
         static object UP_UINavigationController_popViewControllerAnimated_(Call c)
         {
-            int count = Stack(c.Self).Count;
-            return count > 1 ? PopTo(c.Self, count - 1)[0] : null;
+            int count = NavStack(c.Self).Count;
+            return count > 1 ? PopToCount(c.Self, count - 1)[0] : null;
         }
 
-        static object UP_UINavigationController_popToRootViewControllerAnimated_(Call c) { return Values.Ser(PopTo(c.Self, 1)); }
+        static object UP_UINavigationController_popToRootViewControllerAnimated_(Call c) { return Values.Ser(PopToCount(c.Self, 1)); }
 
         static object UP_UINavigationController_popToViewController_animated_(Call c)
         {
-            int at = Stack(c.Self).IndexOf(c.Obj(1));
-            return at < 0 ? null : Values.Ser(PopTo(c.Self, at + 1));
+            int at = NavStack(c.Self).IndexOf(c.Obj(1));
+            return at < 0 ? null : Values.Ser(PopToCount(c.Self, at + 1));
         }
 
-        static object UP_UINavigationController_set_viewControllers(Call c) { return SetStack(c.Self, c[1]); }
+        static object UP_UINavigationController_set_viewControllers(Call c) { return SetNavStack(c.Self, c[1]); }
 
-        static object UP_UINavigationController_setViewControllers_animated_(Call c) { return SetStack(c.Self, c[1]); }
+        static object UP_UINavigationController_setViewControllers_animated_(Call c) { return SetNavStack(c.Self, c[1]); }
 
-        static object SetStack(Obj nav, string controllersJson)
+        static object SetNavStack(Obj nav, string controllersJson)
         {
-            PopTo(nav, 0);
+            PopToCount(nav, 0);
             foreach (Obj controller in ((Values.Parse(controllersJson) as List<object>) ?? new List<object>()).OfType<Obj>())
-                Link(nav, controller, "parentViewController", "childViewControllers");
+                LinkChild(nav, controller, "parentViewController", "childViewControllers");
             return null;
         }
     }

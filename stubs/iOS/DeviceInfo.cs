@@ -7,7 +7,7 @@ namespace iOSDevice
 {
     public static partial class Device
     {
-        static Obj Phone()
+        static Obj CurrentPhone()
         {
             Obj phone = Singleton("UIDevice");
             if (phone["model"] != null) return phone;
@@ -27,7 +27,7 @@ namespace iOSDevice
             return phone;
         }
 
-        static object UP_UIDevice_currentDevice(Call c) { return Phone(); }
+        static object UP_UIDevice_currentDevice(Call c) { return CurrentPhone(); }
 
         /// <summary>Generating orientation notifications nests: each begin wants its end.</summary>
         static object UP_UIDevice_beginGeneratingDeviceOrientationNotifications(Call c)
@@ -47,9 +47,9 @@ namespace iOSDevice
         static object UP_UIDevice_get_generatesDeviceOrientationNotifications(Call c) { return OrientationGenerators(c.Self) > 0; }
 
         /// <summary>Sets a property of the current device; on a change, posts the notification when posting is on.</summary>
-        static void Change(string key, string value, bool post, string notification)
+        static void ChangePhone(string key, string value, bool post, string notification)
         {
-            Obj phone = Phone();
+            Obj phone = CurrentPhone();
             if (phone[key] == value) return;
             phone[key] = value;
             if (post) PostNotification(notification, Values.Ser(phone));
@@ -58,21 +58,21 @@ namespace iOSDevice
         /// <summary>The user turns the phone.</summary>
         public static void SetOrientation(UIDeviceOrientation orientation)
         {
-            Change("orientation", ((int)orientation).ToString(), OrientationGenerators(Phone()) > 0, UIDevice.UIDeviceOrientationDidChangeNotification);
+            ChangePhone("orientation", ((int)orientation).ToString(), OrientationGenerators(CurrentPhone()) > 0, UIDevice.UIDeviceOrientationDidChangeNotification);
         }
 
         /// <summary>The battery drains or charges.</summary>
         public static void SetBattery(float level, UIDeviceBatteryState state)
         {
-            bool monitoring = Phone()["batteryMonitoringEnabled"] == "1";
-            Change("batteryLevel", Values.Text(level), monitoring, UIDevice.UIDeviceBatteryLevelDidChangeNotification);
-            Change("batteryState", ((int)state).ToString(), monitoring, UIDevice.UIDeviceBatteryStateDidChangeNotification);
+            bool monitoring = CurrentPhone()["batteryMonitoringEnabled"] == "1";
+            ChangePhone("batteryLevel", Values.Text(level), monitoring, UIDevice.UIDeviceBatteryLevelDidChangeNotification);
+            ChangePhone("batteryState", ((int)state).ToString(), monitoring, UIDevice.UIDeviceBatteryStateDidChangeNotification);
         }
 
         /// <summary>Something comes near the proximity sensor, or goes away.</summary>
         public static void SetProximity(bool near)
         {
-            Change("proximityState", near ? "1" : "0", Phone()["proximityMonitoringEnabled"] == "1", UIDevice.UIDeviceProximityStateDidChangeNotification);
+            ChangePhone("proximityState", near ? "1" : "0", CurrentPhone()["proximityMonitoringEnabled"] == "1", UIDevice.UIDeviceProximityStateDidChangeNotification);
         }
     }
 }

@@ -11,34 +11,34 @@ namespace iOSDevice
     public static partial class Device
     {
         /// <summary>The stand-in phone's screen, in points.</summary>
-        static readonly Rect Screen = new Rect(0, 0, 375, 667);
+        static readonly Rect ScreenBounds = new Rect(0, 0, 375, 667);
 
-        static bool IsA(Obj o, string className) { return Library.Hierarchy(o.Class).Contains(className); }
+        static bool IsKindOfClass(Obj o, string className) { return Library.Hierarchy(o.Class).Contains(className); }
 
         /// <summary>The objects listed in a property that holds a serialized array.</summary>
-        static List<Obj> Items(Obj o, string key)
+        static List<Obj> ObjList(Obj o, string key)
         {
             return ((Values.Parse(o[key]) as List<object>) ?? new List<object>()).OfType<Obj>().ToList();
         }
 
-        static void SetItems(Obj o, string key, IEnumerable<Obj> items) { o[key] = Values.Ser(items.ToList()); }
+        static void SetObjList(Obj o, string key, IEnumerable<Obj> items) { o[key] = Values.Ser(items.ToList()); }
 
         /// <summary>Makes child the last item of parent's list (down), and parent its up; a former parent lets it go.</summary>
-        static void Link(Obj parent, Obj child, string up, string down)
+        static void LinkChild(Obj parent, Obj child, string up, string down)
         {
-            Unlink(child, up, down);
+            UnlinkChild(child, up, down);
             child[up] = parent.Uuid;
-            SetItems(parent, down, Items(parent, down).Append(child));
+            SetObjList(parent, down, ObjList(parent, down).Append(child));
         }
 
-        static void Unlink(Obj child, string up, string down)
+        static void UnlinkChild(Obj child, string up, string down)
         {
             Obj parent = Find(child[up]);
-            if (parent != null) SetItems(parent, down, Items(parent, down).Where(o => o != child));
+            if (parent != null) SetObjList(parent, down, ObjList(parent, down).Where(o => o != child));
             child[up] = null;
         }
 
-        static Rect Frame(Obj view) { return Values.Parse(view["frame"]) is Rect r ? r : new Rect(0, 0, 0, 0); }
+        static Rect ViewFrame(Obj view) { return Values.Parse(view["frame"]) is Rect r ? r : new Rect(0, 0, 0, 0); }
 
         static Obj NewView(string className, Rect frame)
         {
@@ -53,27 +53,27 @@ namespace iOSDevice
         static object UP_UIView_alloc_initWithFrame_(Call c)
         {
             Obj view = NewView(c[0], Values.Parse(c[1]) is Rect r ? r : new Rect(0, 0, 0, 0));
-            if (IsA(view, "UIWindow")) SetItems(App(), "windows", Items(App(), "windows").Append(view));
+            if (IsKindOfClass(view, "UIWindow")) SetObjList(SharedApplication(), "windows", ObjList(SharedApplication(), "windows").Append(view));
             return view;
         }
 
-        static object UP_UIView_get_frame(Call c) { return Values.Ser(Frame(c.Self)); }
+        static object UP_UIView_get_frame(Call c) { return Values.Ser(ViewFrame(c.Self)); }
 
         static object UP_UIView_get_bounds(Call c)
         {
-            Rect f = Frame(c.Self);
+            Rect f = ViewFrame(c.Self);
             return Values.Ser(new Rect(0, 0, f.width, f.height));
         }
 
         static object UP_UIView_get_center(Call c)
         {
-            Rect f = Frame(c.Self);
+            Rect f = ViewFrame(c.Self);
             return Values.Ser(new Vector2(f.x + f.width / 2, f.y + f.height / 2));
         }
 
         static object UP_UIView_set_center(Call c)
         {
-            Rect f = Frame(c.Self);
+            Rect f = ViewFrame(c.Self);
             Vector2 p = (Vector2)Values.Parse(c[1]);
             c.Self["frame"] = Values.Ser(new Rect(p.x - f.width / 2, p.y - f.height / 2, f.width, f.height));
             return null;
@@ -82,7 +82,7 @@ namespace iOSDevice
         /// <summary>A new bounds size resizes the frame about its center.</summary>
         static object UP_UIView_set_bounds(Call c)
         {
-            Rect f = Frame(c.Self), b = (Rect)Values.Parse(c[1]);
+            Rect f = ViewFrame(c.Self), b = (Rect)Values.Parse(c[1]);
             c.Self["frame"] = Values.Ser(new Rect(f.x + (f.width - b.width) / 2, f.y + (f.height - b.height) / 2, b.width, b.height));
             return null;
         }
@@ -93,24 +93,24 @@ namespace iOSDevice
         static object UP_UIView_get_hidden(Call c)
         {
             Obj view = c.Self;
-            if (IsA(view, "UIActivityIndicatorView") && view["hidesWhenStopped"] != "0" && view["animating"] != "1") return true;
+            if (IsKindOfClass(view, "UIActivityIndicatorView") && view["hidesWhenStopped"] != "0" && view["animating"] != "1") return true;
             return view["hidden"] == "1";
         }
 
-        static object UP_UIView_get_subviews(Call c) { return Values.Ser(Items(c.Self, "subviews")); }
+        static object UP_UIView_get_subviews(Call c) { return Values.Ser(ObjList(c.Self, "subviews")); }
 
         static object UP_UIView_addSubview_(Call c)
         {
             Obj view = c.Self, sub = c.Obj(1);
             if (sub == null || sub == view) return null;
-            Link(view, sub, "superview", "subviews");
-            SetWindow(sub, IsA(view, "UIWindow") ? view.Uuid : view["window"]);
+            LinkChild(view, sub, "superview", "subviews");
+            SetWindow(sub, IsKindOfClass(view, "UIWindow") ? view.Uuid : view["window"]);
             return null;
         }
 
         static object UP_UIView_removeFromSuperview(Call c)
         {
-            Unlink(c.Self, "superview", "subviews");
+            UnlinkChild(c.Self, "superview", "subviews");
             SetWindow(c.Self, null);
             return null;
         }
@@ -118,7 +118,7 @@ namespace iOSDevice
         static void SetWindow(Obj view, string window)
         {
             view["window"] = window;
-            foreach (Obj sub in Items(view, "subviews")) SetWindow(sub, window);
+            foreach (Obj sub in ObjList(view, "subviews")) SetWindow(sub, window);
         }
 
         /// <summary>Each view has one layer, made on first read, whose delegate is the view.</summary>
