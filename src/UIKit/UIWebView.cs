@@ -78,7 +78,7 @@ namespace TELREVIK.iOS.Native.UIKit
                     this.Delegate = _Delegate;
                 }
                 // Once the delegate is installed, a null handler makes ShouldStartLoad return
-                // false, which answers no to every navigation request.
+                // true, which lets every navigation request go ahead.
                 _Delegate._ShouldStartLoadHandler = value;
             }
         }
