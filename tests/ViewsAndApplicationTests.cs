@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using iOSDevice;
 using TELREVIK.iOS.Native.Foundation;
 using TELREVIK.iOS.Native.UIKit;
@@ -145,12 +146,12 @@ public class ViewsAndApplicationTests
     [Fact]
     public void DeviceRootViewControllerFallsBackToTheFirstWindowWithOne()
     {
-        var key = UIApplication.SharedApplication().keyWindow;
-        var root = key.rootViewController;
+        var windows = UIApplication.SharedApplication().windows.Cast<UIWindow>().ToList();
+        var roots = windows.Select(w => w.rootViewController).ToList();
         var other = new UIWindow(new Rect(0, 0, 320, 480)) { rootViewController = new UIViewController() };
-        key.rootViewController = null;
+        windows.ForEach(w => w.rootViewController = null);
         try { Assert.Same(other.rootViewController, UIApplication.deviceRootViewController); }
-        finally { key.rootViewController = root; }
+        finally { for (int i = 0; i < windows.Count; i++) windows[i].rootViewController = roots[i]; }
     }
 
     [Fact]
