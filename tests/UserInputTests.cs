@@ -68,8 +68,9 @@ public class UserInputTests
         var picker = new UIImagePickerController { sourceType = UIImagePickerControllerSourceType.SavedPhotosAlbum };
         picker.mediaTypes = UIImagePickerController.AvailableMediaTypes(picker.sourceType);
         Assert.Equal(new object[] { "public.image" }, picker.mediaTypes);
-        var window = new UIWindow(new Rect(0, 0, 320, 480)) { rootViewController = new UIViewController() };
-        window.rootViewController.PresentViewController(picker, true, null);
+        var root = UIApplication.deviceRootViewController;
+        root.PresentViewController(picker, true, null);
+        Assert.Same(picker, root.presentedViewController);
 
         bool cancelled = false;
         string mediaType = null;
@@ -92,6 +93,7 @@ public class UserInputTests
         Color32[] pixels = texture.GetPixels32();
         Assert.Equal((0, 0, 255), (pixels[0].r, pixels[0].g, pixels[0].b));
         Assert.Equal((255, 0, 0), (pixels[1].r, pixels[1].g, pixels[1].b));
+        root.DismissViewController(true, null);
     }
 
     [Fact]

@@ -73,6 +73,7 @@ public class ViewsAndApplicationTests
         label.numberOfLines = 2;
         Assert.Equal("Hello, world", label.text);
         Assert.Same(font, label.font);
+        Assert.Equal(20f, label.font.pointSize);
         Assert.Equal(NSTextAlignment.Center, label.textAlignment);
         Assert.Equal(2, label.numberOfLines);
         Rect bounds = new Rect(5, 5, 50, 1000), used = label.TextRect(bounds, 2);
