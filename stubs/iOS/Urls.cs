@@ -83,6 +83,7 @@ namespace iOSDevice
         static object UP_NSURL_password(Call c) { return Part(c, u => u.UserInfo.Contains(':') ? Uri.UnescapeDataString(u.UserInfo.Substring(u.UserInfo.IndexOf(':') + 1)) : null); }
         static object UP_NSURL_query(Call c) { return Part(c, u => u.Query.Length > 0 ? u.Query.Substring(1) : null); }
         static object UP_NSURL_fragment(Call c) { return Part(c, u => u.Fragment.Length > 0 ? u.Fragment.Substring(1) : null); }
+        static object UP_NSURL_parameterString(Call c) { return Part(c, u => Regex.Match(u.AbsolutePath, ";([^/]*)$").Groups[1].Value); }
         static object UP_NSURL_path(Call c) { return UrlPath(c.Self); }
         static object UP_NSURL_relativePath(Call c) { return UrlPath(c.Self, true); }
         static object UP_NSURL_isFileURL(Call c) { return Url(c)?.IsFile == true; }
