@@ -102,12 +102,12 @@ public class UserInputTests
         var web = new UIWebView(new Rect(0, 0, 320, 480));
         var seen = new List<string>();
         web.DidStartLoad += (s, e) => seen.Add("start");
-        web.DidFinishLoad += (s, e) => seen.Add("finish " + ((UIWebView)s).request.URL().Uuid);
+        web.DidFinishLoad += (s, e) => seen.Add("finish " + ((UIWebView)s).request.URL().AbsoluteString());
         web.DidFailLoad += (s, e) => seen.Add("fail " + e.error.Code());
         Action<NSURL> load = u => { web.LoadRequest(new NSURLRequest(u)); Host.Frame(); };
         var url = new NSURL("http://localhost/index.html");
         load(url);
-        Assert.Equal(new[] { "start", "finish " + url.Uuid }, seen);
+        Assert.Equal(new[] { "start", "finish http://localhost/index.html" }, seen);
         Assert.Same(url, web.request.URL());
         Assert.False(web.loading);
 
@@ -121,7 +121,7 @@ public class UserInputTests
         load(new NSURL("http://nosuchhost.invalid/"));
         load(new NSURL(new Uri(path + ".gone").AbsoluteUri));
         File.Delete(path);
-        Assert.Equal(new[] { "start", "finish " + file.Uuid, "start", "finish " + url.Uuid, "start", "fail -1003", "start", "fail -1100" }, seen);
+        Assert.Equal(new[] { "start", "finish " + file.AbsoluteString(), "start", "finish http://localhost/index.html", "start", "fail -1003", "start", "fail -1100" }, seen);
         Assert.Equal((false, true), (web.canGoBack, web.canGoForward));
         Assert.Equal("", web.StringByEvaluatingJavaScript("document.title"));
     }

@@ -43,10 +43,8 @@ namespace iOSDevice
 
         static bool CanOpenURL(Obj url)
         {
-            if (url == null) return false;
-            string scheme = Handle("UP_NSURL_scheme", new[] { url.Uuid });
-            if (scheme == null && Uri.TryCreate(url["URLString"], UriKind.Absolute, out Uri uri)) scheme = uri.Scheme;
-            return scheme != null && openedSchemes.Contains(scheme.ToLowerInvariant());
+            Uri uri = url?.Data as Uri;
+            return uri != null && openedSchemes.Contains(uri.Scheme);
         }
 
         static object UP_UIApplication_canOpenURL_(Call c) { return CanOpenURL(c.Obj(1)); }

@@ -35,12 +35,7 @@ namespace iOSDevice
         /// <summary>Content given in place loads under a request for its base URL, or about:blank.</summary>
         static object LoadContent(Obj web, Obj baseUrl)
         {
-            if (baseUrl == null)
-            {
-                baseUrl = New("NSURL");
-                baseUrl.Data = new Uri("about:blank");
-                baseUrl["URLString"] = "about:blank";
-            }
+            baseUrl = baseUrl ?? NewUrl("about:blank");
             Obj request = New("NSURLRequest");
             request["URL"] = baseUrl.Uuid;
             if (LoadPage(web, request, 5, false)) Visit(web, request);
@@ -108,7 +103,7 @@ namespace iOSDevice
         static Obj Unreachable(Obj url)
         {
             Uri uri = url?.Data as Uri;
-            if (uri == null && !Uri.TryCreate(url?["URLString"], UriKind.Absolute, out uri)) return UrlError(-1000, "unsupported URL");
+            if (uri == null) return UrlError(-1000, "unsupported URL");
             try
             {
                 if (uri.IsFile) File.OpenRead(uri.LocalPath).Dispose();
