@@ -43,7 +43,7 @@ public class CalendarAndLocaleTests
         Assert.Equal("fr_FR", NSLocale.LocaleIdentifierFromComponents(parts));
         Assert.Contains("FR", NSLocale.ISOCountryCodes());
         Assert.Contains("fr", NSLocale.ISOLanguageCodes());
-        Assert.Equal(CultureInfo.CurrentCulture, NSLocale.CurrentLocale().ToCultureInfo());
+        Assert.Equal(CultureInfo.CurrentCulture.Name.Replace('-', '_'), NSLocale.CurrentLocale().LocaleIdentifier());
     }
 
     [Fact]
