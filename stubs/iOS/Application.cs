@@ -29,18 +29,6 @@ namespace iOSDevice
 
         static object UP_UIApplication_get_windows(Call c) { return Values.Ser(ObjList(c.Self, "windows")); }
 
-        static object UP_UIApplication_setStatusBarHidden_withAnimation_(Call c)
-        {
-            c.Self["statusBarHidden"] = c[1];
-            return null;
-        }
-
-        static object UP_UIApplication_setStatusBarStyle_animated_(Call c)
-        {
-            c.Self["statusBarStyle"] = c[1];
-            return null;
-        }
-
         static bool CanOpenURL(Obj url)
         {
             Uri uri = url?.Data as Uri;

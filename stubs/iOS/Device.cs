@@ -85,7 +85,8 @@ namespace iOSDevice
 
         /// <summary>
         /// alloc/init entries and class factories make an object of the named class, keeping their
-        /// arguments as properties; get_x/set_x and x/setX_ read and write property x;
+        /// arguments as properties; get_x/set_x and x/setX_ (also setX_animated_) read and write
+        /// property x;
         /// set__sel__handler keeps the callback id for delegate method sel; all else is empty.
         /// </summary>
         static object Generic(Call call)
@@ -113,9 +114,10 @@ namespace iOSDevice
                 self[sel.Substring(4)] = call.Args[1];
                 return null;
             }
-            if (sel.StartsWith("set") && sel.EndsWith("_") && sel.IndexOf('_') == sel.Length - 1 && call.Args.Length == 2)
+            int cut = sel.IndexOf('_');
+            if (sel.StartsWith("set") && call.Args.Length >= 2 && (cut == sel.Length - 1 || sel.EndsWith("_animated_") || sel.EndsWith("_withAnimation_")))
             {
-                self[sel.Substring(3, sel.Length - 4)] = call.Args[1];
+                self[sel.Substring(3, cut - 3)] = call.Args[1];
                 return null;
             }
             if (call.Args.Length == 1 && !sel.Contains('_') && call.Returns != typeof(void)) return Read(self, sel, call);

@@ -85,11 +85,5 @@ namespace iOSDevice
             AskPicker(picker, "pickerView:didSelectRow:inComponent:", ",\"row\":" + row + ComponentArg(component));
             return titles[component][row];
         }
-
-        static object UP_UIDatePicker_setDate_animated_(Call c)
-        {
-            c.Self["date"] = c[1];
-            return null;
-        }
     }
 }

@@ -10,18 +10,6 @@ namespace iOSDevice
             return popover;
         }
 
-        static object UP_UIPopoverController_setContentViewController_animated_(Call c)
-        {
-            c.Self["contentViewController"] = c[1];
-            return null;
-        }
-
-        static object UP_UIPopoverController_setPopoverContentSize_animated_(Call c)
-        {
-            c.Self["popoverContentSize"] = c[1];
-            return null;
-        }
-
         static object UP_UIPopoverController_presentPopoverFromRect_inView_permittedArrowDirections_animated_(Call c)
         {
             c.Self["popoverVisible"] = "1";
