@@ -41,8 +41,6 @@ namespace iOSDevice
             return entries.TryGetValue(name, out MethodInfo m) ? m : null;
         }
 
-        public static IEnumerable<string> EntryNames { get { return entries.Keys; } }
-
         /// <summary>Whether the library reads the entry's string result through _Serializer._Deserialize.</summary>
         public static bool IsDeserialized(string entry)
         {
