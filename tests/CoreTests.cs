@@ -42,8 +42,10 @@ public class CoreTests
         Collect();
         var again = _ObjectCache._Create(typeof(NSObject), uuid);
         Assert.Same(again, _ObjectCache._Create(typeof(NSObject), uuid));
+        _ObjectCache._Remove(uuid); // the old wrapper's finalizer, come late
         Host.Frame();
         Assert.True(Device.Exists(uuid));
+        Assert.Same(again, _ObjectCache._Create(typeof(NSObject), uuid));
         Assert.Null(_ObjectCache._Create(typeof(NSObject), ""));
         GC.KeepAlive(again);
     }
@@ -82,6 +84,7 @@ public class CoreTests
     {
         var ran = new List<int>();
         CoreXT.RunOnMainThread(() => { ran.Add(1); CoreXT.RunOnMainThread(() => ran.Add(3)); });
+        CoreXT.RunOnMainThread(() => throw new InvalidOperationException("a faulty handler"));
         CoreXT.RunOnMainThread(() => ran.Add(2));
         Assert.Empty(ran);
         Host.Frame();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using TELREVIK.iOS.Native.Foundation;
 using TELREVIK.iOS.Native.Internals;
 using TELREVIK.iOS.Native.UIKit;
@@ -19,12 +20,33 @@ public class SerializerTests
     {
         Assert.Equal(true, RoundTrip(true));
         Assert.Equal(-7, RoundTrip(-7));
+        Assert.Equal(12345678901234567890UL, RoundTrip(12345678901234567890UL));
         Assert.Equal(2.5f, RoundTrip(2.5f));
         Assert.Equal("a \"b\"", RoundTrip("a \"b\""));
         Assert.Null(RoundTrip(null));
         Assert.Equal(UIAlertViewStyle.PlainTextInput, RoundTrip(UIAlertViewStyle.PlainTextInput));
         var date = new DateTime(2024, 2, 29, 13, 45, 7, DateTimeKind.Utc);
         Assert.Equal(date, RoundTrip(date));
+    }
+
+    [Fact]
+    public void NumbersCrossUnderACommaDecimalCulture()
+    {
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            var obj = new NSObject();
+            obj.SetValueForKey(2.5f, "f");
+            obj.SetValueForKey(new Rect(2.5f, 0, 10.5f, 20), "r");
+            Assert.Equal(2.5f, obj.ValueForKey("f"));
+            var r = (Rect)obj.ValueForKey("r");
+            Assert.Equal((2.5f, 0f, 10.5f, 20f), (r.x, r.y, r.width, r.height));
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
     }
 
     [Fact]

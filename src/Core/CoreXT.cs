@@ -46,6 +46,7 @@ namespace TELREVIK.Core {
 
 		/// <summary>
 		/// Runs the actions queued so far, in order; those queued meanwhile wait for the next frame.
+		/// An action that throws is logged, and the rest still run.
 		/// </summary>
 		internal static void _RunQueued() {
 			Action[] actions;
@@ -54,7 +55,11 @@ namespace TELREVIK.Core {
 				_queued.Clear();
 			}
 			foreach (Action action in actions) {
-				action();
+				try {
+					action();
+				} catch (Exception e) {
+					Debug.Log(e);
+				}
 			}
 		}
 	}

@@ -91,7 +91,10 @@ namespace TELREVIK.iOS.Native.Internals {
             if (uuid != null) {
                 lock (_nativeObjs) {
                     _deletingUuids.Add(uuid);
-                    _nativeObjs.Remove(uuid);
+                    // A live entry belongs to a newer wrapper of the same uuid.
+                    if (_Get(uuid) == null) {
+                        _nativeObjs.Remove(uuid);
+                    }
                 }
             }
         }

@@ -2,6 +2,7 @@ using System;
 using System.Reflection;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Runtime.InteropServices;
 using TELREVIK.Core;
 using TELREVIK.Utils;
@@ -118,47 +119,47 @@ namespace TELREVIK.iOS.Native.Internals
 					   objValue = (uint)obj;
                     // The type field carries the managed enum name, which _Deserialize resolves
                     // and turns back into that enum via Enum.ToObject.
-                    str = "{\"type\":\"" + obj.GetType().Name + "\",\"value\":" + objValue + "}";
+                    str = "{\"type\":\"" + obj.GetType().Name + "\",\"value\":" + Convert.ToString(objValue, CultureInfo.InvariantCulture) + "}";
                 }
                 else if (obj is bool)
                     str = "{\"type\":\"bool\",\"value\":" + obj.ToString().ToLower() + "}";
                 else if (obj is int)
-                    str = "{\"type\":\"int\",\"value\":" + obj.ToString() + "}";
+                    str = "{\"type\":\"int\",\"value\":" + Convert.ToString(obj, CultureInfo.InvariantCulture) + "}";
                 else if (obj is uint)
-                    str = "{\"type\":\"uint\",\"value\":" + obj.ToString() + "}";
+                    str = "{\"type\":\"uint\",\"value\":" + Convert.ToString(obj, CultureInfo.InvariantCulture) + "}";
                 else if (obj is long)
-                    str = "{\"type\":\"long\",\"value\":" + obj.ToString() + "}";
+                    str = "{\"type\":\"long\",\"value\":" + Convert.ToString(obj, CultureInfo.InvariantCulture) + "}";
                 else if (obj is ulong)
-                    str = "{\"type\":\"ulong\",\"value\":" + obj.ToString() + "}";
+                    str = "{\"type\":\"ulong\",\"value\":" + Convert.ToString(obj, CultureInfo.InvariantCulture) + "}";
                 else if (obj is float)
-                    str = "{\"type\":\"float\",\"value\":" + String.Format("{0:0.0###########}", obj) + "}";
+                    str = "{\"type\":\"float\",\"value\":" + String.Format(CultureInfo.InvariantCulture, "{0:0.0###########}", obj) + "}";
                 else if (obj is double)
-                    str = "{\"type\":\"double\",\"value\":" + String.Format("{0:0.0###########}", obj) + "}";
+                    str = "{\"type\":\"double\",\"value\":" + String.Format(CultureInfo.InvariantCulture, "{0:0.0###########}", obj) + "}";
                 else if (obj is decimal)
-                    str = "{\"type\":\"decimal\",\"value\":" + String.Format("{0:0.0###########}", obj) + "}";
+                    str = "{\"type\":\"decimal\",\"value\":" + String.Format(CultureInfo.InvariantCulture, "{0:0.0###########}", obj) + "}";
                 else if (obj is DateTime)
-                    str = "{\"type\":\"DateTime\",\"value\":" + ((DateTime)obj).ToUniversalTime().Ticks / 10000000.0 + "}";
+                    str = "{\"type\":\"DateTime\",\"value\":" + (((DateTime)obj).ToUniversalTime().Ticks / 10000000.0).ToString(CultureInfo.InvariantCulture) + "}";
                 else if (obj is UnityEngine.Vector2)
                 {
                     UnityEngine.Vector2 p = (UnityEngine.Vector2)obj;
-                    str = "{\"type\":\"Point\",\"value\":{\"x\":" + p.x + ",\"y\":" + p.y + "}}";
+                    str = "{\"type\":\"Point\",\"value\":{\"x\":" + p.x.ToString(CultureInfo.InvariantCulture) + ",\"y\":" + p.y.ToString(CultureInfo.InvariantCulture) + "}}";
                 }
                 else if (obj is Size)
                 {
                     Size s = (Size)obj;
-                    str = "{\"type\":\"Size\",\"value\":{\"width\":" + s.Width + ",\"height\":" + s.Height + "}}";
+                    str = "{\"type\":\"Size\",\"value\":{\"width\":" + s.Width.ToString(CultureInfo.InvariantCulture) + ",\"height\":" + s.Height.ToString(CultureInfo.InvariantCulture) + "}}";
                 }
                 else if (obj is UnityEngine.Rect)
                 {
                     UnityEngine.Rect r = (UnityEngine.Rect)obj;
-                    str = "{\"type\":\"Rectangle\",\"value\":{\"x\":" + r.x + ",\"y\":" + r.y + ",\"width\":" + r.width + ",\"height\":" + r.height + "}}";
+                    str = "{\"type\":\"Rectangle\",\"value\":{\"x\":" + r.x.ToString(CultureInfo.InvariantCulture) + ",\"y\":" + r.y.ToString(CultureInfo.InvariantCulture) + ",\"width\":" + r.width.ToString(CultureInfo.InvariantCulture) + ",\"height\":" + r.height.ToString(CultureInfo.InvariantCulture) + "}}";
                 }
                 else if (obj is UnityEngine.Matrix4x4)
                 {
                     UnityEngine.Matrix4x4 t = (UnityEngine.Matrix4x4)obj;
                     // Only six of the sixteen matrix cells are sent, the 2D affine part; e.g. a
                     // translation of (5,7) travels as tx 5 and ty 7 from cells [2,0] and [2,1].
-                    str = "{\"type\":\"AffineTransform\",\"value\":{\"a\":" + t[0, 0] + ",\"b\":" + t[0, 1] + ",\"c\":" + t[1, 0] + ",\"d\":" + t[1, 1] + ",\"tx\":" + t[2, 0] + ",\"ty\":" + t[2, 1] + "}}";
+                    str = "{\"type\":\"AffineTransform\",\"value\":{\"a\":" + t[0, 0].ToString(CultureInfo.InvariantCulture) + ",\"b\":" + t[0, 1].ToString(CultureInfo.InvariantCulture) + ",\"c\":" + t[1, 0].ToString(CultureInfo.InvariantCulture) + ",\"d\":" + t[1, 1].ToString(CultureInfo.InvariantCulture) + ",\"tx\":" + t[2, 0].ToString(CultureInfo.InvariantCulture) + ",\"ty\":" + t[2, 1].ToString(CultureInfo.InvariantCulture) + "}}";
                 }
                 else
                 {
