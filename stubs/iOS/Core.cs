@@ -47,12 +47,35 @@ namespace iOSDevice
             return null;
         }
 
-        /// <summary>The main queue runs the block at once, then lets it go.</summary>
+        static readonly List<string> heldBlocks = new List<string>();
+
+        /// <summary>The main queue holds the block, from any thread, for the main run loop.</summary>
         static object UP_NSOperationQueue_addOperationWithBlock_(Call c)
         {
-            Callback(c[1], "{}");
-            ReleaseCallback(c[1]);
+            lock (heldBlocks) heldBlocks.Add(c[1]);
             return null;
+        }
+
+        /// <summary>
+        /// The main run loop, which turns once a frame on the main thread: it runs the blocks held
+        /// so far, in order, and lets each go.
+        /// </summary>
+        class RunLoop : UnityEngine.MonoBehaviour
+        {
+            void Update()
+            {
+                string[] blocks;
+                lock (heldBlocks)
+                {
+                    blocks = heldBlocks.ToArray();
+                    heldBlocks.Clear();
+                }
+                foreach (string block in blocks)
+                {
+                    Callback(block, "{}");
+                    ReleaseCallback(block);
+                }
+            }
         }
     }
 }

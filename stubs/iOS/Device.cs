@@ -39,6 +39,7 @@ namespace iOSDevice
                     if (m.Name.StartsWith("UP_") && m.ReturnType == typeof(object) && m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType == typeof(Call))
                         handlers[m.Name] = (Func<Call, object>)m.CreateDelegate(typeof(Func<Call, object>));
             device_setDispatcher(&Dispatch);
+            new UnityEngine.GameObject("iOSDevice.RunLoop").AddComponent<RunLoop>();
         }
 
         [UnmanagedCallersOnly]
@@ -173,14 +174,16 @@ namespace iOSDevice
         }
 
         /// <summary>
-        /// The library released its wrapper. The object is forgotten unless it is a singleton or
-        /// another object still holds it in a property.
+        /// The library released its wrapper. The object is forgotten unless it is a singleton,
+        /// another object still holds it in a property, or it is on screen, as a shown alert is
+        /// until it is dismissed.
         /// </summary>
         static object UP_disposeObject(Call c)
         {
             string uuid = c[0];
             if (uuid == null || singletons.Values.Any(s => s.Uuid == uuid)) return null;
             if (objects.Values.Any(o => o.Uuid != uuid && o.Props.Values.Any(v => v.Contains(uuid)))) return null;
+            if (objects.TryGetValue(uuid, out Obj shown) && shown["visible"] == "1") return null;
             objects.Remove(uuid);
             return null;
         }

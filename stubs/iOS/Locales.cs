@@ -72,23 +72,34 @@ namespace iOSDevice
         }
 
         /// <summary>
-        /// The name of a locale or a language in the locale's language: .NET writes display names
-        /// in the current UI culture, so the locale's culture stands in as that for the call.
+        /// The name of a locale, a language or a country in the locale's language: .NET writes
+        /// display names in the current UI culture, so the locale's culture stands in as that for
+        /// the call.
         /// </summary>
         static object UP_NSLocale_displayNameForKey_value_(Call c)
         {
             string key = c.Value(1) as string;
-            if (key != NSLocale.Identifier && key != NSLocale.LanguageCode) return null;
+            if (key != NSLocale.Identifier && key != NSLocale.LanguageCode && key != NSLocale.CountryCode) return null;
             CultureInfo ui = CultureInfo.CurrentUICulture;
             try
             {
                 CultureInfo.CurrentUICulture = LocaleCulture(c.Self);
-                return CultureFor((string)c.Value(2)).DisplayName;
+                return key == NSLocale.CountryCode ? CountryDisplayName((string)c.Value(2)) : CultureFor((string)c.Value(2)).DisplayName;
             }
             finally
             {
                 CultureInfo.CurrentUICulture = ui;
             }
+        }
+
+        /// <summary>
+        /// A country's name in the current UI culture. .NET writes it only within the display name
+        /// of a culture, such as "Unknown language (Brazil)", so it is taken from there.
+        /// </summary>
+        static string CountryDisplayName(string code)
+        {
+            string name = CultureInfo.GetCultureInfo("und-" + new RegionInfo(code).TwoLetterISORegionName).DisplayName;
+            return name.Substring(name.LastIndexOfAny(new[] { '(', '（' }) + 1).TrimEnd(')', '）');
         }
 
         /// <summary>
@@ -124,6 +135,11 @@ namespace iOSDevice
         static object UP_NSLocale_canonicalLanguageIdentifierFromString_(Call c) => CultureFor(c[0]).Name;
 
         static List<string> SortedCodes(IEnumerable<string> codes) => codes.Distinct().OrderBy(s => s, StringComparer.Ordinal).ToList();
+
+        static object UP_NSLocale_availableLocaleIdentifiers(Call c)
+        {
+            return SortedCodes(CultureInfo.GetCultures(CultureTypes.AllCultures).Where(x => x.Name != "").Select(LocaleIdentifier));
+        }
 
         static IEnumerable<RegionInfo> AllRegions() => CultureInfo.GetCultures(CultureTypes.SpecificCultures).Select(x => new RegionInfo(x.Name));
 

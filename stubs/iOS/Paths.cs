@@ -13,10 +13,14 @@ namespace iOSDevice
     {
         public List<List<Vector2>> Subpaths { get; } = new List<List<Vector2>>();
 
+        /// <summary>The control points of the curves, which UIKit counts in the bounds.</summary>
+        public List<Vector2> Controls { get; } = new List<Vector2>();
+
         public Outline Copy(bool reversed = false)
         {
             Outline copy = new Outline();
             foreach (List<Vector2> s in Subpaths) copy.Subpaths.Add(s.ToList());
+            copy.Controls.AddRange(Controls);
             if (reversed)
             {
                 copy.Subpaths.Reverse();
@@ -45,6 +49,8 @@ namespace iOSDevice
         public void Curve(Vector2 c1, Vector2 c2, Vector2 end)
         {
             Vector2 start = Current;
+            Controls.Add(c1);
+            Controls.Add(c2);
             for (int i = 1; i <= 16; i++)
             {
                 float t = i / 16f;
@@ -54,20 +60,24 @@ namespace iOSDevice
         }
 
         /// <summary>A quadratic curve, drawn as the cubic curve that is the same.</summary>
-        public void QuadCurve(Vector2 control, Vector2 end) { Curve(Lerp(Current, control, 2 / 3f), Lerp(end, control, 2 / 3f), end); }
+        public void QuadCurve(Vector2 control, Vector2 end) { Controls.Add(control); Curve(Lerp(Current, control, 2 / 3f), Lerp(end, control, 2 / 3f), end); }
 
         /// <summary>
         /// An elliptic arc from angle a0 (radians) turning by sweep, positive being clockwise on the
-        /// screen, flattened to 64 lines a turn. A line joins it to the current point, if any.
+        /// screen, flattened to 64 lines a turn, with a point at each quarter angle it passes, where
+        /// it reaches its extremes. A line joins it to the current point, if any.
         /// </summary>
         public void Arc(float cx, float cy, float rx, float ry, double a0, double sweep)
         {
             int steps = Math.Max(1, (int)Math.Ceiling(Math.Abs(sweep) / (Math.PI / 32) - 1e-9));
-            for (int i = 0; i <= steps; i++)
+            List<double> fractions = Enumerable.Range(0, steps + 1).Select(i => (double)i / steps).ToList();
+            for (double q = Math.Ceiling(Math.Min(a0, a0 + sweep) / (Math.PI / 2)) * (Math.PI / 2); q < Math.Max(a0, a0 + sweep); q += Math.PI / 2)
+                fractions.Add((q - a0) / sweep);
+            foreach (double f in fractions.Distinct().OrderBy(f => f))
             {
-                double a = a0 + sweep * i / steps;
+                double a = a0 + sweep * f;
                 Vector2 point = new Vector2(cx + rx * (float)Math.Cos(a), cy + ry * (float)Math.Sin(a));
-                if (i == 0 && Subpaths.Count == 0) MoveTo(point); else LineTo(point);
+                if (f == 0 && Subpaths.Count == 0) MoveTo(point); else LineTo(point);
             }
         }
 
@@ -110,14 +120,14 @@ namespace iOSDevice
         /// <summary>Applies the affine transform: x' = a x + c y + tx, y' = b x + d y + ty.</summary>
         public void Transform(float a, float b, float c, float d, float tx, float ty)
         {
-            foreach (List<Vector2> s in Subpaths)
+            foreach (List<Vector2> s in Subpaths.Append(Controls))
                 for (int i = 0; i < s.Count; i++)
                     s[i] = new Vector2(a * s[i].x + c * s[i].y + tx, b * s[i].x + d * s[i].y + ty);
         }
 
         public Rect Bounds()
         {
-            List<Vector2> all = Subpaths.SelectMany(s => s).ToList();
+            List<Vector2> all = Subpaths.SelectMany(s => s).Concat(Controls).ToList();
             if (all.Count == 0) return new Rect(0, 0, 0, 0);
             float x = all.Min(v => v.x), y = all.Min(v => v.y);
             return new Rect(x, y, all.Max(v => v.x) - x, all.Max(v => v.y) - y);
@@ -207,8 +217,8 @@ namespace iOSDevice
         static object UP_UIBezierPath_addQuadCurveToPoint_controlPoint_(Call c) { return BuildPath(c, o => o.QuadCurve(PointArg(c, 2), PointArg(c, 1))); }
         static object UP_UIBezierPath_addArcWithCenter_radius_startAngle_endAngle_clockwise_(Call c) { return BuildPath(c, o => o.Arc(PointArg(c, 1), c.Float(2), c.Float(3), c.Float(4), c.Bool(5))); }
         static object UP_UIBezierPath_closePath(Call c) { return BuildPath(c, o => o.Close()); }
-        static object UP_UIBezierPath_removeAllPoints(Call c) { return BuildPath(c, o => o.Subpaths.Clear()); }
-        static object UP_UIBezierPath_appendPath_(Call c) { return c.Obj(1) == null ? null : BuildPath(c, o => o.Subpaths.AddRange(OutlineOf(c.Obj(1)).Copy().Subpaths)); }
+        static object UP_UIBezierPath_removeAllPoints(Call c) { return BuildPath(c, o => { o.Subpaths.Clear(); o.Controls.Clear(); }); }
+        static object UP_UIBezierPath_appendPath_(Call c) { return c.Obj(1) == null ? null : BuildPath(c, o => { Outline other = OutlineOf(c.Obj(1)).Copy(); o.Subpaths.AddRange(other.Subpaths); o.Controls.AddRange(other.Controls); }); }
 
         static object UP_UIBezierPath_applyTransform_(Call c)
         {
