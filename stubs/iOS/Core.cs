@@ -1,6 +1,7 @@
 // Stand-in for the iPhone: NSObject's own entry points, delegate protocols and the main queue.
 using System.Collections.Generic;
 using System.Linq;
+using TELREVIK.Core;
 
 namespace iOSDevice
 {
@@ -47,35 +48,20 @@ namespace iOSDevice
             return null;
         }
 
-        static readonly List<string> heldBlocks = new List<string>();
-
-        /// <summary>The main queue holds the block, from any thread, for the main run loop.</summary>
+        /// <summary>
+        /// The main queue runs the block, added from any thread, on the main thread in the next
+        /// frame, as the main run loop would, then lets it go. The frame's own queue of work does
+        /// that.
+        /// </summary>
         static object UP_NSOperationQueue_addOperationWithBlock_(Call c)
         {
-            lock (heldBlocks) heldBlocks.Add(c[1]);
-            return null;
-        }
-
-        /// <summary>
-        /// The main run loop, which turns once a frame on the main thread: it runs the blocks held
-        /// so far, in order, and lets each go.
-        /// </summary>
-        class RunLoop : UnityEngine.MonoBehaviour
-        {
-            void Update()
+            string block = c[1];
+            CoreXT.RunOnMainThread(() =>
             {
-                string[] blocks;
-                lock (heldBlocks)
-                {
-                    blocks = heldBlocks.ToArray();
-                    heldBlocks.Clear();
-                }
-                foreach (string block in blocks)
-                {
-                    Callback(block, "{}");
-                    ReleaseCallback(block);
-                }
-            }
+                Callback(block, "{}");
+                ReleaseCallback(block);
+            });
+            return null;
         }
     }
 }

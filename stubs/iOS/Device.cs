@@ -39,7 +39,6 @@ namespace iOSDevice
                     if (m.Name.StartsWith("UP_") && m.ReturnType == typeof(object) && m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType == typeof(Call))
                         handlers[m.Name] = (Func<Call, object>)m.CreateDelegate(typeof(Func<Call, object>));
             device_setDispatcher(&Dispatch);
-            new UnityEngine.GameObject("iOSDevice.RunLoop").AddComponent<RunLoop>();
         }
 
         [UnmanagedCallersOnly]
