@@ -103,6 +103,10 @@ public class CoreTests
         _CallbackCache._Remove(id);
         Assert.Null(_CallbackCache._Callback(id, "{}"));
         Assert.Null(_CallbackCache._Callback("no-such-id", "{}"));
+        var owner = new NSObject();
+        string owned = _CallbackCache._Add(helper, (Action)(() => calls++), owner);
+        _CallbackCache._RemoveByOwner(owner.Uuid);
+        Assert.Null(_CallbackCache._Callback(owned, "{}"));
         Assert.Equal(1, calls);
     }
 

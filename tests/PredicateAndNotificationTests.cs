@@ -30,9 +30,9 @@ public class PredicateAndNotificationTests
         Assert.False(NSCompoundPredicate.NotPredicate(above3).Evaluate(five));
         Assert.True(NSCompoundPredicate.NotPredicate(block).Evaluate(two));
 
-        Assert.Equal(5, NSExpression.ExpressionForKeyPath("value").ExpressionValue(five, null).ConstantValue());
+        Assert.Equal(5, NSExpression.ExpressionForKeyPath("value").ExpressionValue(five, null));
         NSExpression doubled = NSExpression.Expression((o, expressions, context) => (int)o * 2, new object[0]);
-        Assert.Equal(42, doubled.ExpressionValue(21, null).ConstantValue());
+        Assert.Equal(42, doubled.ExpressionValue(21, null));
     }
 
     [Fact]

@@ -33,6 +33,8 @@ public class UserInputTests
         Assert.Equal((0u, 2u, "Yo"), (range.location, range.length, typed));
         Assert.Equal(("Yo!", "Name"), (field.text, field.placeholder));
         Assert.Equal(new[] { UITextField.UITextFieldTextDidBeginEditingNotification, "Hi!", "Yo!", UITextField.UITextFieldTextDidEndEditingNotification, "didBegin", "didEnd" }, seen);
+        Assert.True(Device.ClearText(field.Uuid));
+        Assert.Equal("", field.text);
     }
 
     [Fact]

@@ -312,14 +312,14 @@ namespace TELREVIK.iOS.Native.Foundation
 		/// <summary>
 		/// 	Returns a new value resulting from evaluating the receiver with a given object and variables dictionary.
 		/// </summary>
-		public virtual NSExpression ExpressionValue (object anObject, Dictionary<object, object> context) {
-			// Both the object and the context dictionary are serialized; the result is wrapped as
-			// an NSExpression via the object cache.
-			string uuid = UP_NSExpression_expressionValueWithObject_context_(Uuid, 
+		public virtual object ExpressionValue (object anObject, Dictionary<object, object> context) {
+			// Both the object and the context dictionary are serialized; the evaluated value comes
+			// back serialized too, as for ConstantValue.
+			string value = UP_NSExpression_expressionValueWithObject_context_(Uuid, 
 			                                                                 _Serializer._Serialize(anObject), 
 			                                                                 _Serializer._Serialize(context)
 			                                                                 );
-			return _ObjectCache._Create(typeof(NSExpression), uuid) as NSExpression; 
+			return _Serializer._Deserialize(value); 
 		}
 
 		/// <summary>

@@ -73,7 +73,8 @@ namespace TELREVIK.iOS.Native.Internals {
 		private static Dictionary<string,Dictionary<string,System.Delegate>> _callbacksByOwner = new Dictionary<string,Dictionary<string,System.Delegate>>(); 
 
 		/// <summary>
-		/// A null callback yields an empty ID and registers nothing. The owner is not recorded.
+		/// A null callback yields an empty ID and registers nothing. A callback with an owner is
+		/// also listed under the owner's uuid, for _RemoveByOwner.
 		/// </summary>
 		public static string _Add(HelperDelegate helper, System.Delegate callback, _IosBaseClass owner) 
 		{
@@ -87,6 +88,14 @@ namespace TELREVIK.iOS.Native.Internals {
 			// IDs come from UUID.Generate, so this assignment adds a new entry and does not
 			// replace one.
 			_callbacksById[cbe._uuid] = cbe;
+			if (owner != null) {
+				cbe._ownerUuid = owner.Uuid;
+				Dictionary<string,System.Delegate> callbacks = null;
+				if (!_callbacksByOwner.TryGetValue(cbe._ownerUuid,out callbacks)) {
+					callbacks = _callbacksByOwner[cbe._ownerUuid] = new Dictionary<string,System.Delegate>();
+				}
+				callbacks[cbe._uuid] = callback;
+			}
 			return cbe._uuid;
 		}
 
@@ -100,6 +109,13 @@ namespace TELREVIK.iOS.Native.Internals {
 			if (cbe != null) {
 				_callbacksById.Remove(callbackId);
 				if (cbe._ownerUuid != null) {
+					Dictionary<string,System.Delegate> callbacks = null;
+					if (_callbacksByOwner.TryGetValue(cbe._ownerUuid,out callbacks)) {
+						callbacks.Remove(callbackId);
+						if (callbacks.Count == 0) {
+							_callbacksByOwner.Remove(cbe._ownerUuid);
+						}
+					}
 				}
 			}
 		}

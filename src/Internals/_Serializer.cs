@@ -105,18 +105,18 @@ namespace TELREVIK.iOS.Native.Internals
             else if (obj.GetType().IsValueType)
             {
                 // Enums must be tested before the numeric cases because a boxed enum is also a
-                // value type; only Int32-based enums keep their sign, all others are cast to uint.
+                // value type; each is written as a number of its underlying type.
                 if (obj is Enum)
                 {
                     // .NET compiler generates C# enums with fixed sizes
 					Enum obj_ = obj as Enum;
                     object objValue;
-					// A cast from a boxed enum to a different underlying type throws, so an enum
-					// whose underlying type is neither int nor uint fails here.
+					// A cast from a boxed enum to a different underlying type throws, so enums not
+					// based on int are converted to their own underlying type.
 					if (obj_.GetTypeCode() == System.TypeCode.Int32)
 					   objValue = (int)obj;
 					else
-					   objValue = (uint)obj;
+					   objValue = Convert.ChangeType(obj, obj_.GetTypeCode(), CultureInfo.InvariantCulture);
                     // The type field carries the managed enum name, which _Deserialize resolves
                     // and turns back into that enum via Enum.ToObject.
                     str = "{\"type\":\"" + obj.GetType().Name + "\",\"value\":" + Convert.ToString(objValue, CultureInfo.InvariantCulture) + "}";

@@ -49,8 +49,8 @@ namespace iOSDevice
         static object UP_NSExpression_expressionForAggregate_(Call c) { return Predicates.Expression(14, "collection", c[0]); }
         static object UP_NSExpression_expressionForBlock_arguments_(Call c) { return Predicates.Expression(19, "block", c[0], "arguments", c[1]); }
 
-        /// <summary>A constant expression that holds the value for the object and the context.</summary>
-        static object UP_NSExpression_expressionValueWithObject_context_(Call c) { return Predicates.Expression(0, "constantValue", Predicates.Eval(c.Self, c[1], c[2])); }
+        /// <summary>The expression's value for the object and the context.</summary>
+        static object UP_NSExpression_expressionValueWithObject_context_(Call c) { return Predicates.Eval(c.Self, c[1], c[2]); }
     }
 
     /// <summary>The evaluation of predicates and expressions, on the device's objects.</summary>
