@@ -193,13 +193,10 @@ namespace TELREVIK.iOS.Native.Foundation
 
         /// <summary>
         /// The native string is returned as it comes; it is an identifier value here, not an object
-        /// uuid, despite the local's name.
+        /// uuid.
         /// </summary>
         public virtual string CalendarIdentifier() {
-            string uuid = UP_NSCalendar_calendarIdentifier(Uuid);
-
-
-            return uuid;
+            return UP_NSCalendar_calendarIdentifier(Uuid);
         }
 
 
@@ -229,11 +226,7 @@ namespace TELREVIK.iOS.Native.Foundation
         /// device's zone.
         /// </summary>
         public virtual DateTime DateByAddingComponents(NSDateComponents comps, DateTime date, uint opts) {
-            DateTime result = default(DateTime); 
-            result = new DateTime(1970, 1, 1).AddSeconds(UP_NSCalendar_dateByAddingComponents_toDate_options_(Uuid, (comps == null) ? "" : comps.Uuid, (date.ToUniversalTime() - new DateTime(1970, 1, 1)).TotalSeconds, opts)).ToLocalTime();
-
-
-            return result;
+            return new DateTime(1970, 1, 1).AddSeconds(UP_NSCalendar_dateByAddingComponents_toDate_options_(Uuid, (comps == null) ? "" : comps.Uuid, (date.ToUniversalTime() - new DateTime(1970, 1, 1)).TotalSeconds, opts)).ToLocalTime();
         }
 
 
@@ -242,20 +235,12 @@ namespace TELREVIK.iOS.Native.Foundation
         /// returned in local time.
         /// </summary>
         public virtual DateTime Date(NSDateComponents comps) {
-            DateTime result = default(DateTime); 
-            result = new DateTime(1970, 1, 1).AddSeconds(UP_NSCalendar_dateFromComponents_(Uuid, (comps == null) ? "" : comps.Uuid)).ToLocalTime();
-
-
-            return result;
+            return new DateTime(1970, 1, 1).AddSeconds(UP_NSCalendar_dateFromComponents_(Uuid, (comps == null) ? "" : comps.Uuid)).ToLocalTime();
         }
 
 
         public virtual uint FirstWeekday() {
-            uint result = default(uint);
-            result = UP_NSCalendar_firstWeekday(Uuid);
-
-
-            return result;
+            return UP_NSCalendar_firstWeekday(Uuid);
         }
 
 
@@ -272,27 +257,23 @@ namespace TELREVIK.iOS.Native.Foundation
         /// NSRange struct throws if deserialization yields anything else, including null.
         /// </summary>
         public virtual NSRange MaximumRangeOfUnit(NSCalendarUnit unit) {
-            string uuid = UP_NSCalendar_maximumRangeOfUnit_(Uuid, (uint) unit);
+            string range = UP_NSCalendar_maximumRangeOfUnit_(Uuid, (uint) unit);
 
 
-            return (NSRange) _Serializer._Deserialize(uuid);
+            return (NSRange) _Serializer._Deserialize(range);
         }
 
 
         public virtual uint MinimumDaysInFirstWeek() {
-            uint result = default(uint);
-            result = UP_NSCalendar_minimumDaysInFirstWeek(Uuid);
-
-
-            return result;
+            return UP_NSCalendar_minimumDaysInFirstWeek(Uuid);
         }
 
 
         public virtual NSRange MinimumRangeOfUnit(NSCalendarUnit unit) {
-            string uuid = UP_NSCalendar_minimumRangeOfUnit_(Uuid, (uint) unit);
+            string range = UP_NSCalendar_minimumRangeOfUnit_(Uuid, (uint) unit);
 
 
-            return (NSRange) _Serializer._Deserialize(uuid);
+            return (NSRange) _Serializer._Deserialize(range);
         }
 
 
@@ -301,19 +282,15 @@ namespace TELREVIK.iOS.Native.Foundation
         /// that order.
         /// </summary>
         public virtual uint OrdinalityOfUnit(NSCalendarUnit smaller, NSCalendarUnit larger, DateTime date) {
-            uint result = default(uint);
-            result = UP_NSCalendar_ordinalityOfUnit_inUnit_forDate_(Uuid, (uint) smaller, (uint) larger, (date.ToUniversalTime() - new DateTime(1970, 1, 1)).TotalSeconds);
-
-
-            return result;
+            return UP_NSCalendar_ordinalityOfUnit_inUnit_forDate_(Uuid, (uint) smaller, (uint) larger, (date.ToUniversalTime() - new DateTime(1970, 1, 1)).TotalSeconds);
         }
 
 
         public virtual NSRange RangeOfUnit(NSCalendarUnit smaller, NSCalendarUnit larger, DateTime date) {
-            string uuid = UP_NSCalendar_rangeOfUnit_inUnit_forDate_(Uuid, (uint) smaller, (uint) larger, (date.ToUniversalTime() - new DateTime(1970, 1, 1)).TotalSeconds);
+            string range = UP_NSCalendar_rangeOfUnit_inUnit_forDate_(Uuid, (uint) smaller, (uint) larger, (date.ToUniversalTime() - new DateTime(1970, 1, 1)).TotalSeconds);
 
 
-            return (NSRange) _Serializer._Deserialize(uuid);
+            return (NSRange) _Serializer._Deserialize(range);
         }
 
 

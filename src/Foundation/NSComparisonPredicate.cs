@@ -141,12 +141,7 @@ namespace TELREVIK.iOS.Native.Foundation
             Dictionary<object, object> arg_2 = _Serializer._Deserialize(args["bindings"]) as Dictionary<object, object>;
             // The bool result is serialized back to a string, because callback returns cross the
             // boundary as serialized data.
-            string __invokeResult = _Serializer._Serialize(callback(arg_1, arg_2));
-
-
-
-
-            return __invokeResult;
+            return _Serializer._Serialize(callback(arg_1, arg_2));
         }
 
 
@@ -167,11 +162,7 @@ namespace TELREVIK.iOS.Native.Foundation
         /// enum pass through unchanged.
         /// </summary>
         public virtual NSComparisonPredicateModifier ComparisonPredicateModifier() {
-            uint uint_result = default(uint);
-            uint_result = UP_NSComparisonPredicate_comparisonPredicateModifier(Uuid);
-
-
-            return (NSComparisonPredicateModifier) uint_result;
+            return (NSComparisonPredicateModifier) UP_NSComparisonPredicate_comparisonPredicateModifier(Uuid);
         }
 
 
@@ -184,20 +175,12 @@ namespace TELREVIK.iOS.Native.Foundation
 
 
         public virtual NSComparisonPredicateOptions Options() {
-            uint uint_result = default(uint);
-            uint_result = UP_NSComparisonPredicate_options(Uuid);
-
-
-            return (NSComparisonPredicateOptions) uint_result;
+            return (NSComparisonPredicateOptions) UP_NSComparisonPredicate_options(Uuid);
         }
 
 
         public virtual NSPredicateOperatorType PredicateOperatorType() {
-            uint uint_result = default(uint);
-            uint_result = UP_NSComparisonPredicate_predicateOperatorType(Uuid);
-
-
-            return (NSPredicateOperatorType) uint_result;
+            return (NSPredicateOperatorType) UP_NSComparisonPredicate_predicateOperatorType(Uuid);
         }
 
 

@@ -164,12 +164,7 @@ namespace TELREVIK.iOS.Native.Foundation
             Func<object, Dictionary<object, object>, bool> callback = _callbackGeneric as Func<object, Dictionary<object, object>, bool>;
             object arg_1 = _Serializer._Deserialize(args["evaluatedObject"]);
             Dictionary<object, object> arg_2 = _Serializer._Deserialize(args["bindings"]) as Dictionary<object, object>;
-            string __invokeResult = _Serializer._Serialize(callback(arg_1, arg_2));
-
-
-
-
-            return __invokeResult;
+            return _Serializer._Serialize(callback(arg_1, arg_2));
         }
 
 
@@ -185,11 +180,7 @@ namespace TELREVIK.iOS.Native.Foundation
         /// The native value is signed and is cast to the enum unchecked.
         /// </summary>
         public virtual NSCompoundPredicateType CompoundPredicateType() {
-            int int_result = default(int);
-            int_result = UP_NSCompoundPredicate_compoundPredicateType(Uuid);
-
-
-            return (NSCompoundPredicateType) int_result;
+            return (NSCompoundPredicateType) UP_NSCompoundPredicate_compoundPredicateType(Uuid);
         }
 
 

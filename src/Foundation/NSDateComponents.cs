@@ -196,9 +196,8 @@ namespace TELREVIK.iOS.Native.Foundation
 			// The native side returns seconds since the Unix epoch, which are added to 1970-01-01
 			// and then turned into local time. For example, 86400 becomes 1970-01-02 00:00 before
 			// that conversion. The base DateTime has an unspecified kind, so ToLocalTime treats it
-			// as local already, and the result depends on the device's time zone setting.
-			DateTime retVal = new DateTime(1970, 1, 1).AddSeconds(UP_NSDateComponents_date( Uuid )).ToLocalTime();
-			return retVal;
+			// as UTC, and the result depends on the device's time zone setting.
+			return new DateTime(1970, 1, 1).AddSeconds(UP_NSDateComponents_date( Uuid )).ToLocalTime();
 		}
 		
 		

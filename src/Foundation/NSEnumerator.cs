@@ -89,7 +89,7 @@ namespace TELREVIK.iOS.Native.Foundation
 		{
 			// Each call moves the native enumerator forward, so calling it again gives the next
 			// element, not the same one.
-			return (object)_Serializer._Deserialize( UP_NSEnumerator_nextObject( Uuid ) );
+			return _Serializer._Deserialize( UP_NSEnumerator_nextObject( Uuid ) );
 		}
 	} // NSEnumerator
 } // TELREVIK.iOS.Native.Foundation

@@ -113,8 +113,7 @@ namespace TELREVIK.iOS.Native.Foundation
 			Dictionary<object, object> context = _Serializer._Deserialize(args["context"]) as Dictionary<object, object>;
 			// The block's result is serialized back to a string because only strings cross to
 			// native code.
-			string _result = _Serializer._Serialize(callback(obj, expressions, context));
-			return _result;
+			return _Serializer._Serialize(callback(obj, expressions, context));
 		}
 
 		/// <summary>
@@ -305,8 +304,7 @@ namespace TELREVIK.iOS.Native.Foundation
 		public virtual NSExpressionType ExpressionType () { 
 			// The native unsigned value is cast straight to the enum; unknown values produce an
 			// undefined enum member without error.
-			var rtnval = UP_NSExpression_expressionType(Uuid);
-			return (NSExpressionType)rtnval;
+			return (NSExpressionType)UP_NSExpression_expressionType(Uuid);
 		}
 
 		/// <summary>

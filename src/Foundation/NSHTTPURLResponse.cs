@@ -87,8 +87,7 @@ namespace TELREVIK.iOS.Native.Foundation
 		public static string LocalizedString (int statusCode)
 		{
 			// Returns the native string as is, empty for a nonstandard code.
-			var rtnval = UP_NSHTTPURLResponse_localizedStringForStatusCode_(statusCode);
-			return rtnval;
+			return UP_NSHTTPURLResponse_localizedStringForStatusCode_(statusCode);
 		}
 
 
@@ -142,8 +141,7 @@ namespace TELREVIK.iOS.Native.Foundation
 		/// </returns>
 		public virtual int StatusCode ()
 		{
-			var rtnval = UP_NSHTTPURLResponse_statusCode(Uuid);
-			return rtnval;
+			return UP_NSHTTPURLResponse_statusCode(Uuid);
 		}
 
 

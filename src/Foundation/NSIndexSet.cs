@@ -191,8 +191,7 @@ namespace TELREVIK.iOS.Native.Foundation {
         }
         
         public virtual bool ContainsIndex(uint value) {
-            bool retVal = UP_NSIndexSet_containsIndex_(this.Uuid, value);
-            return retVal;
+            return UP_NSIndexSet_containsIndex_(this.Uuid, value);
         }
         
         /// <summary>
@@ -200,10 +199,9 @@ namespace TELREVIK.iOS.Native.Foundation {
         /// <para>in the receiver.</para>
         /// </summary>
         public virtual bool ContainsIndexes(TELREVIK.iOS.Native.Foundation.NSIndexSet @indexSet) {
-            bool retVal = UP_NSIndexSet_containsIndexes_(this.Uuid, ((@indexSet != null) 
+            return UP_NSIndexSet_containsIndexes_(this.Uuid, ((@indexSet != null) 
                             ? indexSet.Uuid
                             : ""));
-            return retVal;
         }
         
         /// <summary>
@@ -211,16 +209,14 @@ namespace TELREVIK.iOS.Native.Foundation {
         /// <para>in the receiver.</para>
         /// </summary>
         public virtual bool ContainsIndexesInRange(NSRange range) {
-            bool retVal = UP_NSIndexSet_containsIndexesInRange_(this.Uuid, TELREVIK.iOS.Native.Internals._Serializer._Serialize(range));
-            return retVal;
+            return UP_NSIndexSet_containsIndexesInRange_(this.Uuid, TELREVIK.iOS.Native.Internals._Serializer._Serialize(range));
         }
         
         /// <summary>
         /// <para>Count of indexes contained in receiver</para>
         /// </summary>
         public virtual uint Count() {
-            uint retVal = UP_NSIndexSet_count(this.Uuid);
-            return retVal;
+            return UP_NSIndexSet_count(this.Uuid);
         }
         
         /// <summary>
@@ -229,8 +225,7 @@ namespace TELREVIK.iOS.Native.Foundation {
         /// <para>all the indexes in the range.</para>
         /// </summary>
         public virtual uint CountOfIndexesInRange(NSRange range) {
-            uint retVal = UP_NSIndexSet_countOfIndexesInRange_(this.Uuid, TELREVIK.iOS.Native.Internals._Serializer._Serialize(range));
-            return retVal;
+            return UP_NSIndexSet_countOfIndexesInRange_(this.Uuid, TELREVIK.iOS.Native.Internals._Serializer._Serialize(range));
         }
         
         /// <summary>
@@ -391,8 +386,7 @@ namespace TELREVIK.iOS.Native.Foundation {
         /// <para>Return the first index in the receiver, or NSNotFound</para>
         /// </summary>
         public virtual uint FirstIndex() {
-            uint retVal = UP_NSIndexSet_firstIndex(this.Uuid);
-            return retVal;
+            return UP_NSIndexSet_firstIndex(this.Uuid);
         }
         
         /// <summary>
@@ -412,8 +406,7 @@ namespace TELREVIK.iOS.Native.Foundation {
             System.Func<uint, bool, bool> predicate = (_callbackGeneric as System.Func<uint, bool, bool>);
             uint arg0=((uint)(System.Convert.ChangeType(args["idx"], typeof(uint))));
             bool arg1=((bool)(System.Convert.ChangeType(args["stop"], typeof(bool))));
-            string arg_ret=TELREVIK.iOS.Native.Internals._Serializer._Serialize(predicate(arg0, arg1));
-            return arg_ret;
+            return TELREVIK.iOS.Native.Internals._Serializer._Serialize(predicate(arg0, arg1));
         }
         
         /// <summary>
@@ -430,8 +423,7 @@ namespace TELREVIK.iOS.Native.Foundation {
             System.Func<uint, bool, bool> predicate = (_callbackGeneric as System.Func<uint, bool, bool>);
             uint arg0=((uint)(System.Convert.ChangeType(args["idx"], typeof(uint))));
             bool arg1=((bool)(System.Convert.ChangeType(args["stop"], typeof(bool))));
-            string arg_ret=TELREVIK.iOS.Native.Internals._Serializer._Serialize(predicate(arg0, arg1));
-            return arg_ret;
+            return TELREVIK.iOS.Native.Internals._Serializer._Serialize(predicate(arg0, arg1));
         }
         
         /// <summary>
@@ -454,8 +446,7 @@ namespace TELREVIK.iOS.Native.Foundation {
             System.Func<uint, bool, bool> predicate = (_callbackGeneric as System.Func<uint, bool, bool>);
             uint arg0=((uint)(System.Convert.ChangeType(args["idx"], typeof(uint))));
             bool arg1=((bool)(System.Convert.ChangeType(args["stop"], typeof(bool))));
-            string arg_ret=TELREVIK.iOS.Native.Internals._Serializer._Serialize(predicate(arg0, arg1));
-            return arg_ret;
+            return TELREVIK.iOS.Native.Internals._Serializer._Serialize(predicate(arg0, arg1));
         }
         
         /// <summary>
@@ -463,8 +454,7 @@ namespace TELREVIK.iOS.Native.Foundation {
         /// <para>'obvious' forward or backward search direction</para>
         /// </summary>
         public virtual uint IndexGreaterThanIndex(uint value) {
-            uint retVal = UP_NSIndexSet_indexGreaterThanIndex_(this.Uuid, value);
-            return retVal;
+            return UP_NSIndexSet_indexGreaterThanIndex_(this.Uuid, value);
         }
         
         /// <summary>
@@ -472,8 +462,7 @@ namespace TELREVIK.iOS.Native.Foundation {
         /// <para>'obvious' forward or backward search direction</para>
         /// </summary>
         public virtual uint IndexGreaterThanOrEqualToIndex(uint value) {
-            uint retVal = UP_NSIndexSet_indexGreaterThanOrEqualToIndex_(this.Uuid, value);
-            return retVal;
+            return UP_NSIndexSet_indexGreaterThanOrEqualToIndex_(this.Uuid, value);
         }
         
         /// <summary>
@@ -483,18 +472,16 @@ namespace TELREVIK.iOS.Native.Foundation {
         /// <para>descending order. Otherwise ascending order is used.</para>
         /// </summary>
         public virtual uint IndexInRange(NSRange range, TELREVIK.iOS.Native.Foundation.NSEnumerationOptions opts, System.Func<uint, bool, bool> @predicate) {
-            uint retVal = UP_NSIndexSet_indexInRange_options_passingTest_(this.Uuid, TELREVIK.iOS.Native.Internals._Serializer._Serialize(range), ((uint)(opts)), ((@predicate != null) 
+            return UP_NSIndexSet_indexInRange_options_passingTest_(this.Uuid, TELREVIK.iOS.Native.Internals._Serializer._Serialize(range), ((uint)(opts)), ((@predicate != null) 
                             ? TELREVIK.iOS.Native.Internals._CallbackCache._Add(new TELREVIK.iOS.Native.Internals._CallbackCache.HelperDelegate(_indexInRange_options_passingTest__predicate_callback), @predicate, this)
                             : ""));
-            return retVal;
         }
         
         static object _indexInRange_options_passingTest__predicate_callback(System.Delegate _callbackGeneric, System.Collections.Generic.Dictionary<string, object> args) {
             System.Func<uint, bool, bool> predicate = (_callbackGeneric as System.Func<uint, bool, bool>);
             uint arg0=((uint)(System.Convert.ChangeType(args["idx"], typeof(uint))));
             bool arg1=((bool)(System.Convert.ChangeType(args["stop"], typeof(bool))));
-            string arg_ret=TELREVIK.iOS.Native.Internals._Serializer._Serialize(predicate(arg0, arg1));
-            return arg_ret;
+            return TELREVIK.iOS.Native.Internals._Serializer._Serialize(predicate(arg0, arg1));
         }
         
         /// <summary>
@@ -502,8 +489,7 @@ namespace TELREVIK.iOS.Native.Foundation {
         /// <para>'obvious' forward or backward search direction</para>
         /// </summary>
         public virtual uint IndexLessThanIndex(uint value) {
-            uint retVal = UP_NSIndexSet_indexLessThanIndex_(this.Uuid, value);
-            return retVal;
+            return UP_NSIndexSet_indexLessThanIndex_(this.Uuid, value);
         }
         
         /// <summary>
@@ -511,8 +497,7 @@ namespace TELREVIK.iOS.Native.Foundation {
         /// <para>'obvious' forward or backward search direction</para>
         /// </summary>
         public virtual uint IndexLessThanOrEqualToIndex(uint value) {
-            uint retVal = UP_NSIndexSet_indexLessThanOrEqualToIndex_(this.Uuid, value);
-            return retVal;
+            return UP_NSIndexSet_indexLessThanOrEqualToIndex_(this.Uuid, value);
         }
         
         /// <summary>
@@ -520,18 +505,16 @@ namespace TELREVIK.iOS.Native.Foundation {
         /// <para>The predicate may be called for every index in the receiver.</para>
         /// </summary>
         public virtual uint IndexPassingTest(System.Func<uint, bool, bool> @predicate) {
-            uint retVal = UP_NSIndexSet_indexPassingTest_(this.Uuid, ((@predicate != null) 
+            return UP_NSIndexSet_indexPassingTest_(this.Uuid, ((@predicate != null) 
                             ? TELREVIK.iOS.Native.Internals._CallbackCache._Add(new TELREVIK.iOS.Native.Internals._CallbackCache.HelperDelegate(_indexPassingTest__predicate_callback), @predicate, this)
                             : ""));
-            return retVal;
         }
         
         static object _indexPassingTest__predicate_callback(System.Delegate _callbackGeneric, System.Collections.Generic.Dictionary<string, object> args) {
             System.Func<uint, bool, bool> predicate = (_callbackGeneric as System.Func<uint, bool, bool>);
             uint arg0=((uint)(System.Convert.ChangeType(args["idx"], typeof(uint))));
             bool arg1=((bool)(System.Convert.ChangeType(args["stop"], typeof(bool))));
-            string arg_ret=TELREVIK.iOS.Native.Internals._Serializer._Serialize(predicate(arg0, arg1));
-            return arg_ret;
+            return TELREVIK.iOS.Native.Internals._Serializer._Serialize(predicate(arg0, arg1));
         }
         
         /// <summary>
@@ -546,18 +529,16 @@ namespace TELREVIK.iOS.Native.Foundation {
         /// <para>specified block must be safe to run concurrently on multiple threads.</para>
         /// </summary>
         public virtual uint Index(TELREVIK.iOS.Native.Foundation.NSEnumerationOptions opts, System.Func<uint, bool, bool> @predicate) {
-            uint retVal = UP_NSIndexSet_indexWithOptions_passingTest_(this.Uuid, ((uint)(opts)), ((@predicate != null) 
+            return UP_NSIndexSet_indexWithOptions_passingTest_(this.Uuid, ((uint)(opts)), ((@predicate != null) 
                             ? TELREVIK.iOS.Native.Internals._CallbackCache._Add(new TELREVIK.iOS.Native.Internals._CallbackCache.HelperDelegate(_indexWithOptions_passingTest__predicate_callback), @predicate, this)
                             : ""));
-            return retVal;
         }
         
         static object _indexWithOptions_passingTest__predicate_callback(System.Delegate _callbackGeneric, System.Collections.Generic.Dictionary<string, object> args) {
             System.Func<uint, bool, bool> predicate = (_callbackGeneric as System.Func<uint, bool, bool>);
             uint arg0=((uint)(System.Convert.ChangeType(args["idx"], typeof(uint))));
             bool arg1=((bool)(System.Convert.ChangeType(args["stop"], typeof(bool))));
-            string arg_ret=TELREVIK.iOS.Native.Internals._Serializer._Serialize(predicate(arg0, arg1));
-            return arg_ret;
+            return TELREVIK.iOS.Native.Internals._Serializer._Serialize(predicate(arg0, arg1));
         }
         
         /// <summary>
@@ -565,26 +546,23 @@ namespace TELREVIK.iOS.Native.Foundation {
         /// <para>in the receiver.</para>
         /// </summary>
         public virtual bool IntersectsIndexesInRange(NSRange range) {
-            bool retVal = UP_NSIndexSet_intersectsIndexesInRange_(this.Uuid, TELREVIK.iOS.Native.Internals._Serializer._Serialize(range));
-            return retVal;
+            return UP_NSIndexSet_intersectsIndexesInRange_(this.Uuid, TELREVIK.iOS.Native.Internals._Serializer._Serialize(range));
         }
         
         /// <summary>
         /// <para>Returns whether or not the receiver contains exactly the same values as indexSet</para>
         /// </summary>
         public virtual bool IsEqualToIndexSet(TELREVIK.iOS.Native.Foundation.NSIndexSet @indexSet) {
-            bool retVal = UP_NSIndexSet_isEqualToIndexSet_(this.Uuid, ((@indexSet != null) 
+            return UP_NSIndexSet_isEqualToIndexSet_(this.Uuid, ((@indexSet != null) 
                             ? indexSet.Uuid
                             : ""));
-            return retVal;
         }
         
         /// <summary>
         /// <para>Return the last index in the receiver, or NSNotFound</para>
         /// </summary>
         public virtual uint LastIndex() {
-            uint retVal = UP_NSIndexSet_lastIndex(this.Uuid);
-            return retVal;
+            return UP_NSIndexSet_lastIndex(this.Uuid);
         }
         #endregion
     }

@@ -266,9 +266,8 @@ namespace TELREVIK.iOS.Native.Foundation
 
         public static NSLocaleLanguageDirection CharacterDirection(string isoLangCode)
         {
-            uint retVal = UP_NSLocale_characterDirectionForLanguage_(isoLangCode);
             // The native uint is cast directly, so enum values must match the native numbering.
-            return (NSLocaleLanguageDirection)retVal;
+            return (NSLocaleLanguageDirection)UP_NSLocale_characterDirectionForLanguage_(isoLangCode);
         }
 
         public static object[] CommonISOCurrencyCodes()
@@ -310,8 +309,7 @@ namespace TELREVIK.iOS.Native.Foundation
 
         public static NSLocaleLanguageDirection LineDirection(string isoLangCode)
         {
-            uint retVal = UP_NSLocale_lineDirectionForLanguage_(isoLangCode);
-            return (NSLocaleLanguageDirection)retVal;
+            return (NSLocaleLanguageDirection)UP_NSLocale_lineDirectionForLanguage_(isoLangCode);
         }
 
         public static string LocaleIdentifierFromComponents(Dictionary<object, object> dict)

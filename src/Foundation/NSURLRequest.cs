@@ -103,10 +103,9 @@ namespace TELREVIK.iOS.Native.Foundation
 		protected static extern uint UP_NSURLRequest_cachePolicy( string objUuid );
 		public virtual NSURLRequestCachePolicy CachePolicy()
 		{
-			uint retVal = UP_NSURLRequest_cachePolicy(Uuid);
 			// The native uint is cast straight to the enum with no range check, so unknown values
 			// yield unnamed enum members.
-			return (NSURLRequestCachePolicy)retVal;
+			return (NSURLRequestCachePolicy)UP_NSURLRequest_cachePolicy(Uuid);
 		}
 
 		[DllImport("__Internal")]
@@ -150,9 +149,8 @@ namespace TELREVIK.iOS.Native.Foundation
 		protected static extern uint UP_NSURLRequest_networkServiceType( string objUuid );
 		public virtual NSURLRequestNetworkServiceType NetworkServiceType()
 		{
-			uint retVal = UP_NSURLRequest_networkServiceType(Uuid);
 			// Like CachePolicy, the raw uint is cast to the enum unchecked.
-			return (NSURLRequestNetworkServiceType)retVal;
+			return (NSURLRequestNetworkServiceType)UP_NSURLRequest_networkServiceType(Uuid);
 		}
 
 		[DllImport("__Internal")]

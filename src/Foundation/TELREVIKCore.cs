@@ -191,8 +191,7 @@ namespace TELREVIK.iOS.Native.Foundation
             System.Func<object, System.Collections.Generic.Dictionary<object, object>, bool> _callback = _callbackGeneric as System.Func<object, System.Collections.Generic.Dictionary<object, object>, bool>;
             object evaluatedObject = TELREVIK.iOS.Native.Internals._Serializer._Deserialize(args["evaluatedObject"]);
             System.Collections.Generic.Dictionary<object, object> bindings = TELREVIK.iOS.Native.Internals._Serializer._Deserialize(args["bindings"]) as System.Collections.Generic.Dictionary<object, object>;
-            string _ret_temp = TELREVIK.iOS.Native.Internals._Serializer._Serialize(_callback(evaluatedObject, bindings));
-            return _ret_temp;
+            return TELREVIK.iOS.Native.Internals._Serializer._Serialize(_callback(evaluatedObject, bindings));
             
         }
         
@@ -627,8 +626,7 @@ namespace TELREVIK.iOS.Native.Foundation
             // returned seconds are added to a UTC epoch and the result is turned into local time.
             // A return of 86400.0 becomes 1970-01-02 00:00 UTC, shown in the device's zone. The
             // DateTime that comes back is local, not UTC.
-            System.DateTime _ret_temp = new System.DateTime (1970, 1, 1, 0, 0, 0, System.DateTimeKind.Utc).AddSeconds(UP_NSTimeZone_nextDaylightSavingTimeTransition(Uuid)).ToLocalTime();
-            return _ret_temp;
+            return new System.DateTime (1970, 1, 1, 0, 0, 0, System.DateTimeKind.Utc).AddSeconds(UP_NSTimeZone_nextDaylightSavingTimeTransition(Uuid)).ToLocalTime();
             
         }
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "UP_NSTimeZone_nextDaylightSavingTimeTransitionAfterDate_")]
@@ -639,8 +637,7 @@ namespace TELREVIK.iOS.Native.Foundation
             // The date goes out as seconds from 1970 in UTC, and the answer comes back as local
             // time. A round trip through this method therefore changes the kind of the DateTime to
             // local.
-            System.DateTime _ret_temp = new System.DateTime (1970, 1, 1, 0, 0, 0, System.DateTimeKind.Utc).AddSeconds(UP_NSTimeZone_nextDaylightSavingTimeTransitionAfterDate_(Uuid, (aDate.ToUniversalTime() - new System.DateTime( 1970, 1, 1 )).TotalSeconds)).ToLocalTime();
-            return _ret_temp;
+            return new System.DateTime (1970, 1, 1, 0, 0, 0, System.DateTimeKind.Utc).AddSeconds(UP_NSTimeZone_nextDaylightSavingTimeTransitionAfterDate_(Uuid, (aDate.ToUniversalTime() - new System.DateTime( 1970, 1, 1 )).TotalSeconds)).ToLocalTime();
             
         }
         [System.Runtime.InteropServices.DllImport("__Internal", EntryPoint = "UP_NSTimeZone_secondsFromGMT")]
