@@ -138,7 +138,7 @@ namespace TELREVIK.iOS.Native.Internals
                 else if (obj is decimal)
                     str = "{\"type\":\"decimal\",\"value\":" + String.Format(CultureInfo.InvariantCulture, "{0:0.0###########}", obj) + "}";
                 else if (obj is DateTime)
-                    str = "{\"type\":\"DateTime\",\"value\":" + (((DateTime)obj).ToUniversalTime().Ticks / 10000000.0).ToString(CultureInfo.InvariantCulture) + "}";
+                    str = "{\"type\":\"DateTime\",\"value\":" + (((DateTime)obj).ToUniversalTime().Ticks / (double)TimeSpan.TicksPerSecond).ToString(CultureInfo.InvariantCulture) + "}";
                 else if (obj is UnityEngine.Vector2)
                 {
                     UnityEngine.Vector2 p = (UnityEngine.Vector2)obj;
@@ -246,24 +246,21 @@ namespace TELREVIK.iOS.Native.Internals
             {
                 // The value is seconds since DateTime's zero point in UTC, the same unit
                 // _Serialize writes; e.g. 1.5 becomes 15000000 ticks.
-                DateTime d = new DateTime((long)((double)Convert.ChangeType(value, typeof(double)) * 10000000), DateTimeKind.Utc);
-                return d;
+                return new DateTime((long)((double)Convert.ChangeType(value, typeof(double)) * TimeSpan.TicksPerSecond), DateTimeKind.Utc);
             }
             else if (type == "Point")
             {
                 Dictionary<string,object> dict = value as Dictionary<string,object>;
                 float x = (float)Convert.ChangeType(dict["x"], typeof(float));
                 float y = (float)Convert.ChangeType(dict["y"], typeof(float));
-                UnityEngine.Vector2 p = new UnityEngine.Vector2(x, y);
-                return p;
+                return new UnityEngine.Vector2(x, y);
             }
             else if (type == "Size")
             {
                 Dictionary<string,object> dict = value as Dictionary<string,object>;
                 float width = (float)Convert.ChangeType(dict["width"], typeof(float));
                 float height = (float)Convert.ChangeType(dict["height"], typeof(float));
-                Size s = new Size(width, height);
-                return s;
+                return new Size(width, height);
             }
             else if (type == "Rectangle")
             {
@@ -272,8 +269,7 @@ namespace TELREVIK.iOS.Native.Internals
                 float y = (float)Convert.ChangeType(dict["y"], typeof(float));
                 float width = (float)Convert.ChangeType(dict["width"], typeof(float));
                 float height = (float)Convert.ChangeType(dict["height"], typeof(float));
-                UnityEngine.Rect r = new UnityEngine.Rect(x, y, width, height);
-                return r;
+                return new UnityEngine.Rect(x, y, width, height);
             }
             else if (type == "AffineTransform")
             {
