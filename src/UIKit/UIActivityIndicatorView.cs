@@ -89,8 +89,7 @@ namespace TELREVIK.iOS.Native.UIKit
 			{
 				// The native style arrives as a plain int and is cast to the enum, so values
 				// without a named member pass through unchanged.
-				int ret = UP_UIActivityIndicatorView_get_activityIndicatorViewStyle(Uuid);
-				return (UIActivityIndicatorViewStyle)ret;
+				return (UIActivityIndicatorViewStyle)UP_UIActivityIndicatorView_get_activityIndicatorViewStyle(Uuid);
 			}
 			set
 			{

@@ -77,8 +77,7 @@ namespace TELREVIK.iOS.Native.UIKit
 			{
 				// The native side returns the style as a plain int; the cast does no range check,
 				// so an unknown value yields an unnamed enum member.
-				int _ret = UP_UIAlertView_get_alertViewStyle(Uuid);
-				return (UIAlertViewStyle)_ret;
+				return (UIAlertViewStyle)UP_UIAlertView_get_alertViewStyle(Uuid);
 			}
 			set
 			{
@@ -89,8 +88,7 @@ namespace TELREVIK.iOS.Native.UIKit
 		{
 			get
 			{
-				int _ret = UP_UIAlertView_get_cancelButtonIndex(Uuid);
-				return _ret;
+				return UP_UIAlertView_get_cancelButtonIndex(Uuid);
 			}
 			set
 			{
@@ -116,16 +114,14 @@ namespace TELREVIK.iOS.Native.UIKit
 		{
 			get
 			{
-				int _ret = UP_UIAlertView_get_firstOtherButtonIndex(Uuid);
-				return _ret;
+				return UP_UIAlertView_get_firstOtherButtonIndex(Uuid);
 			}
 		}
 		public virtual string message
 		{
 			get
 			{
-				string _ret = UP_UIAlertView_get_message(Uuid);
-				return _ret;
+				return UP_UIAlertView_get_message(Uuid);
 			}
 			set
 			{
@@ -136,16 +132,14 @@ namespace TELREVIK.iOS.Native.UIKit
 		{
 			get
 			{
-				int _ret = UP_UIAlertView_get_numberOfButtons(Uuid);
-				return _ret;
+				return UP_UIAlertView_get_numberOfButtons(Uuid);
 			}
 		}
 		public virtual string title
 		{
 			get
 			{
-				string _ret = UP_UIAlertView_get_title(Uuid);
-				return _ret;
+				return UP_UIAlertView_get_title(Uuid);
 			}
 			set
 			{
@@ -156,8 +150,7 @@ namespace TELREVIK.iOS.Native.UIKit
 		{
 			get
 			{
-				bool _ret = UP_UIAlertView_get_visible(Uuid);
-				return _ret;
+				return UP_UIAlertView_get_visible(Uuid);
 			}
 		}
 		#region p/invoke entry points
@@ -264,13 +257,11 @@ namespace TELREVIK.iOS.Native.UIKit
 		public virtual int AddButton(string title)
 		{
 			// Returns the index the native side assigned to the new button.
-			int _ret = UP_UIAlertView_addButtonWithTitle_(Uuid, title);
-			return _ret;
+			return UP_UIAlertView_addButtonWithTitle_(Uuid, title);
 		}
 		public virtual string ButtonTitleAtIndex(int buttonIndex)
 		{
-			string _ret = UP_UIAlertView_buttonTitleAtIndex_(Uuid, buttonIndex);
-			return _ret;
+			return UP_UIAlertView_buttonTitleAtIndex_(Uuid, buttonIndex);
 		}
 		public virtual void Dismiss(int buttonIndex, bool animated)
 		{

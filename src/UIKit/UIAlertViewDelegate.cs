@@ -2,7 +2,6 @@
 
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Runtime.InteropServices;
 using TELREVIK.Core;
 using TELREVIK.iOS.Native.Foundation;
@@ -42,13 +41,13 @@ namespace TELREVIK.iOS.Native.UIKit
 			List<string> _implementedMethodNames = new List<string>();
 			// The handler_ref field holds the delegate so it stays reachable while native code can
 			// still call back through the callback cache.
-			if(((MemberInfo)((Action<UIAlertView, int>)ClickedButtonAtIndex).Method).DeclaringType != _type_this) { _alertView_clickedButtonAtIndex__handler_ref = ClickedButtonAtIndex; _alertView_clickedButtonAtIndex__handler = _alertView_clickedButtonAtIndex__handler_ref; _implementedMethodNames.Add("alertView:clickedButtonAtIndex:"); }
-			if(((MemberInfo)((Action<UIAlertView, int>)DidDismissWithButtonIndex).Method).DeclaringType != _type_this) { _alertView_didDismissWithButtonIndex__handler_ref = DidDismissWithButtonIndex; _alertView_didDismissWithButtonIndex__handler = _alertView_didDismissWithButtonIndex__handler_ref; _implementedMethodNames.Add("alertView:didDismissWithButtonIndex:"); }
-			if(((MemberInfo)((Action<UIAlertView, int>)WillDismissWithButtonIndex).Method).DeclaringType != _type_this) { _alertView_willDismissWithButtonIndex__handler_ref = WillDismissWithButtonIndex; _alertView_willDismissWithButtonIndex__handler = _alertView_willDismissWithButtonIndex__handler_ref; _implementedMethodNames.Add("alertView:willDismissWithButtonIndex:"); }
-			if(((MemberInfo)((Action<UIAlertView>)Cancel).Method).DeclaringType != _type_this) { _alertViewCancel__handler_ref = Cancel; _alertViewCancel__handler = _alertViewCancel__handler_ref; _implementedMethodNames.Add("alertViewCancel:"); }
-			if(((MemberInfo)((Func<UIAlertView, bool>)ShouldEnableFirstOtherButton).Method).DeclaringType != _type_this) { _alertViewShouldEnableFirstOtherButton__handler_ref = ShouldEnableFirstOtherButton; _alertViewShouldEnableFirstOtherButton__handler = _alertViewShouldEnableFirstOtherButton__handler_ref; _implementedMethodNames.Add("alertViewShouldEnableFirstOtherButton:"); }
-			if(((MemberInfo)((Action<UIAlertView>)DidPresent).Method).DeclaringType != _type_this) { _didPresentAlertView__handler_ref = DidPresent; _didPresentAlertView__handler = _didPresentAlertView__handler_ref; _implementedMethodNames.Add("didPresentAlertView:"); }
-			if(((MemberInfo)((Action<UIAlertView>)WillPresent).Method).DeclaringType != _type_this) { _willPresentAlertView__handler_ref = WillPresent; _willPresentAlertView__handler = _willPresentAlertView__handler_ref; _implementedMethodNames.Add("willPresentAlertView:"); }
+			if(((Action<UIAlertView, int>)ClickedButtonAtIndex).Method.DeclaringType != _type_this) { _alertView_clickedButtonAtIndex__handler_ref = ClickedButtonAtIndex; _alertView_clickedButtonAtIndex__handler = _alertView_clickedButtonAtIndex__handler_ref; _implementedMethodNames.Add("alertView:clickedButtonAtIndex:"); }
+			if(((Action<UIAlertView, int>)DidDismissWithButtonIndex).Method.DeclaringType != _type_this) { _alertView_didDismissWithButtonIndex__handler_ref = DidDismissWithButtonIndex; _alertView_didDismissWithButtonIndex__handler = _alertView_didDismissWithButtonIndex__handler_ref; _implementedMethodNames.Add("alertView:didDismissWithButtonIndex:"); }
+			if(((Action<UIAlertView, int>)WillDismissWithButtonIndex).Method.DeclaringType != _type_this) { _alertView_willDismissWithButtonIndex__handler_ref = WillDismissWithButtonIndex; _alertView_willDismissWithButtonIndex__handler = _alertView_willDismissWithButtonIndex__handler_ref; _implementedMethodNames.Add("alertView:willDismissWithButtonIndex:"); }
+			if(((Action<UIAlertView>)Cancel).Method.DeclaringType != _type_this) { _alertViewCancel__handler_ref = Cancel; _alertViewCancel__handler = _alertViewCancel__handler_ref; _implementedMethodNames.Add("alertViewCancel:"); }
+			if(((Func<UIAlertView, bool>)ShouldEnableFirstOtherButton).Method.DeclaringType != _type_this) { _alertViewShouldEnableFirstOtherButton__handler_ref = ShouldEnableFirstOtherButton; _alertViewShouldEnableFirstOtherButton__handler = _alertViewShouldEnableFirstOtherButton__handler_ref; _implementedMethodNames.Add("alertViewShouldEnableFirstOtherButton:"); }
+			if(((Action<UIAlertView>)DidPresent).Method.DeclaringType != _type_this) { _didPresentAlertView__handler_ref = DidPresent; _didPresentAlertView__handler = _didPresentAlertView__handler_ref; _implementedMethodNames.Add("didPresentAlertView:"); }
+			if(((Action<UIAlertView>)WillPresent).Method.DeclaringType != _type_this) { _willPresentAlertView__handler_ref = WillPresent; _willPresentAlertView__handler = _willPresentAlertView__handler_ref; _implementedMethodNames.Add("willPresentAlertView:"); }
 			// Optional selectors are declared only when at least one method is overridden;
 			// otherwise the native delegate keeps its defaults.
 			if(_implementedMethodNames.Count > 0)
@@ -257,8 +256,7 @@ namespace TELREVIK.iOS.Native.UIKit
 
 					bool _ret_callback = _callback(_arg0);
 					// The result goes back to native code as a serialised string.
-					string _ret_helper = _Serializer._Serialize(_ret_callback);
-					return _ret_helper;
+					return _Serializer._Serialize(_ret_callback);
 		}
 
 
@@ -272,8 +270,8 @@ namespace TELREVIK.iOS.Native.UIKit
 
 
 		/// <summary>
-		/// Default is false; a subclass must override this for the first other button to be
-		/// enabled.
+		/// Default is false, but this is registered only when a subclass overrides it; without an
+		/// override the first other button stays enabled.
 		/// </summary>
 		public virtual bool ShouldEnableFirstOtherButton(UIAlertView alertView)
 		{

@@ -187,8 +187,7 @@ namespace TELREVIK.iOS.Native.UIKit
 			get {
 				// The native enum arrives as a plain int and is cast back without range checking,
 				// so an unknown native value still produces an enum value.
-				int intval = UP_UIApplication_get_statusBarStyle(Uuid);
-				{ return (UIStatusBarStyle) intval; }
+				{ return (UIStatusBarStyle) UP_UIApplication_get_statusBarStyle(Uuid); }
 			}
 			set { UP_UIApplication_set_statusBarStyle(Uuid, (int) value); }
 		}

@@ -276,8 +276,7 @@ namespace TELREVIK.iOS.Native.UIKit
 		{
 			get {
 				// The line cap arrives as an int and is cast to CGLineCap without validation.
-				int intval = UP_UIBezierPath_get_lineCapStyle(Uuid);
-				{ return (TELREVIK.iOS.Native.CoreGraphics.CGLineCap) intval; }
+				{ return (TELREVIK.iOS.Native.CoreGraphics.CGLineCap) UP_UIBezierPath_get_lineCapStyle(Uuid); }
 			}
 			set { UP_UIBezierPath_set_lineCapStyle(Uuid, (int) value); }
 		}
@@ -288,8 +287,7 @@ namespace TELREVIK.iOS.Native.UIKit
 		{
 			get {
 				// The line join arrives as an int and is cast to CGLineJoin without validation.
-				int intval = UP_UIBezierPath_get_lineJoinStyle(Uuid);
-				{ return (TELREVIK.iOS.Native.CoreGraphics.CGLineJoin) intval; }
+				{ return (TELREVIK.iOS.Native.CoreGraphics.CGLineJoin) UP_UIBezierPath_get_lineJoinStyle(Uuid); }
 			}
 			set { UP_UIBezierPath_set_lineJoinStyle(Uuid, (int) value); }
 		}

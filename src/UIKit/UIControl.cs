@@ -78,8 +78,7 @@ namespace TELREVIK.iOS.Native.UIKit {
         #region Properties
         public virtual UIControlContentHorizontalAlignment contentHorizontalAlignment {
             get {
-                int uiHAlign = UP_UIControl_get_contentHorizontalAlignment(Uuid);
-                return (UIControlContentHorizontalAlignment)uiHAlign;
+                return (UIControlContentHorizontalAlignment)UP_UIControl_get_contentHorizontalAlignment(Uuid);
             }
             set {
                 UP_UIControl_set_contentHorizontalAlignment(Uuid, (int)value);
@@ -88,8 +87,7 @@ namespace TELREVIK.iOS.Native.UIKit {
 
         public virtual UIControlContentVerticalAlignment contentVerticalAlignment {
             get {
-                int uiVAlign = UP_UIControl_get_contentVerticalAlignment(Uuid);
-                return (UIControlContentVerticalAlignment)uiVAlign;
+                return (UIControlContentVerticalAlignment)UP_UIControl_get_contentVerticalAlignment(Uuid);
             }
             set {
                 UP_UIControl_set_contentVerticalAlignment(Uuid, (int)value);
@@ -125,8 +123,7 @@ namespace TELREVIK.iOS.Native.UIKit {
 
         public virtual UIControlState state {
             get {
-                uint uiState = UP_UIControl_get_state(Uuid);
-                return (UIControlState)uiState;
+                return (UIControlState)UP_UIControl_get_state(Uuid);
             }
         }
 

@@ -116,8 +116,7 @@ namespace TELREVIK.iOS.Native.UIKit {
 
         public virtual DateTime date {
             get {
-                DateTime ret = new DateTime(1970, 1, 1).AddSeconds(UP_UIDatePicker_get_date(Uuid)).ToLocalTime();
-                return ret;
+                return new DateTime(1970, 1, 1).AddSeconds(UP_UIDatePicker_get_date(Uuid)).ToLocalTime();
             }
             set {
                 UP_UIDatePicker_set_date (Uuid, (value.ToUniversalTime() - new DateTime(1970, 1, 1)).TotalSeconds);
@@ -126,8 +125,7 @@ namespace TELREVIK.iOS.Native.UIKit {
 
         public virtual UIDatePickerMode datePickerMode {
             get {
-                int val = UP_UIDatePicker_get_datePickerMode (Uuid);
-                return (UIDatePickerMode)val;
+                return (UIDatePickerMode)UP_UIDatePicker_get_datePickerMode (Uuid);
             }
             set {
                 UP_UIDatePicker_set_datePickerMode (Uuid, (int)value);
@@ -146,8 +144,7 @@ namespace TELREVIK.iOS.Native.UIKit {
 
         public virtual DateTime maximumDate {
             get {
-                DateTime ret = new DateTime(1970, 1, 1).AddSeconds(UP_UIDatePicker_get_maximumDate(Uuid)).ToLocalTime();
-                return ret;
+                return new DateTime(1970, 1, 1).AddSeconds(UP_UIDatePicker_get_maximumDate(Uuid)).ToLocalTime();
             }
             set {
                 UP_UIDatePicker_set_maximumDate (Uuid, (value.ToUniversalTime() - new DateTime(1970, 1, 1)).TotalSeconds);
@@ -156,8 +153,7 @@ namespace TELREVIK.iOS.Native.UIKit {
 
         public virtual DateTime minimumDate {
             get {
-                DateTime ret = new DateTime(1970, 1, 1).AddSeconds(UP_UIDatePicker_get_minimumDate(Uuid)).ToLocalTime();
-                return ret;
+                return new DateTime(1970, 1, 1).AddSeconds(UP_UIDatePicker_get_minimumDate(Uuid)).ToLocalTime();
             }
             set {
                 UP_UIDatePicker_set_minimumDate (Uuid, (value.ToUniversalTime() - new DateTime(1970, 1, 1)).TotalSeconds);

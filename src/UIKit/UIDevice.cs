@@ -223,8 +223,7 @@ namespace TELREVIK.iOS.Native.UIKit
     /// </summary>
     public virtual TELREVIK.iOS.Native.UIKit.UIDeviceBatteryState batteryState {
       get {
-        int result = UP_UIDevice_get_batteryState(Uuid);
-        return (TELREVIK.iOS.Native.UIKit.UIDeviceBatteryState) result;
+        return (TELREVIK.iOS.Native.UIKit.UIDeviceBatteryState) UP_UIDevice_get_batteryState(Uuid);
       }
     }
     
@@ -274,8 +273,7 @@ namespace TELREVIK.iOS.Native.UIKit
     /// </summary>
     public virtual TELREVIK.iOS.Native.UIKit.UIDeviceOrientation orientation {
       get {
-        int result = UP_UIDevice_get_orientation(Uuid);
-        return (TELREVIK.iOS.Native.UIKit.UIDeviceOrientation) result;
+        return (TELREVIK.iOS.Native.UIKit.UIDeviceOrientation) UP_UIDevice_get_orientation(Uuid);
       }
     }
     
@@ -308,8 +306,7 @@ namespace TELREVIK.iOS.Native.UIKit
     
     public virtual TELREVIK.iOS.Native.UIKit.UIUserInterfaceIdiom userInterfaceIdiom {
       get {
-        int result = UP_UIDevice_get_userInterfaceIdiom(Uuid);
-        return (TELREVIK.iOS.Native.UIKit.UIUserInterfaceIdiom) result;
+        return (TELREVIK.iOS.Native.UIKit.UIUserInterfaceIdiom) UP_UIDevice_get_userInterfaceIdiom(Uuid);
       }
     }
   

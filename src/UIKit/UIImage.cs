@@ -130,7 +130,7 @@ namespace TELREVIK.iOS.Native.UIKit
 		public virtual UIImageOrientation imageOrientation
 		{
 			get {
-			int __ret = UP_UIImage_get_imageOrientation(Uuid);			return (UIImageOrientation)__ret;
+			return (UIImageOrientation)UP_UIImage_get_imageOrientation(Uuid);
 			}
 		}
 
@@ -260,8 +260,7 @@ namespace TELREVIK.iOS.Native.UIKit
 			CG.CGImage cgImage = CG.CGImage.FromTexture2D(texture, scale);
 			if (cgImage != null)
 			{
-				UIImage image = new UIImage(cgImage);
-				return image;
+				return new UIImage(cgImage);
 			} else {
 				return null;
 			}

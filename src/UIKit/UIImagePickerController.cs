@@ -449,7 +449,7 @@ namespace TELREVIK.iOS.Native.UIKit
 		public virtual UIImagePickerControllerCameraCaptureMode cameraCaptureMode
 		{
 			get {
-			uint __ret = UP_UIImagePickerController_get_cameraCaptureMode(Uuid);			return (UIImagePickerControllerCameraCaptureMode)__ret;
+			return (UIImagePickerControllerCameraCaptureMode)UP_UIImagePickerController_get_cameraCaptureMode(Uuid);
 			}
 			set { UP_UIImagePickerController_set_cameraCaptureMode(Uuid, (uint)value); }
 		}
@@ -460,7 +460,7 @@ namespace TELREVIK.iOS.Native.UIKit
 		public virtual UIImagePickerControllerCameraDevice cameraDevice
 		{
 			get {
-			uint __ret = UP_UIImagePickerController_get_cameraDevice(Uuid);			return (UIImagePickerControllerCameraDevice)__ret;
+			return (UIImagePickerControllerCameraDevice)UP_UIImagePickerController_get_cameraDevice(Uuid);
 			}
 			set { UP_UIImagePickerController_set_cameraDevice(Uuid, (uint)value); }
 		}
@@ -471,7 +471,7 @@ namespace TELREVIK.iOS.Native.UIKit
 		public virtual UIImagePickerControllerCameraFlashMode cameraFlashMode
 		{
 			get {
-			int __ret = UP_UIImagePickerController_get_cameraFlashMode(Uuid);			return (UIImagePickerControllerCameraFlashMode)__ret;
+			return (UIImagePickerControllerCameraFlashMode)UP_UIImagePickerController_get_cameraFlashMode(Uuid);
 			}
 			set { UP_UIImagePickerController_set_cameraFlashMode(Uuid, (int)value); }
 		}
@@ -537,7 +537,7 @@ namespace TELREVIK.iOS.Native.UIKit
 		public virtual UIImagePickerControllerSourceType sourceType
 		{
 			get {
-			uint __ret = UP_UIImagePickerController_get_sourceType(Uuid);			return (UIImagePickerControllerSourceType)__ret;
+			return (UIImagePickerControllerSourceType)UP_UIImagePickerController_get_sourceType(Uuid);
 			}
 			set { UP_UIImagePickerController_set_sourceType(Uuid, (uint)value); }
 		}
@@ -557,7 +557,7 @@ namespace TELREVIK.iOS.Native.UIKit
 		public virtual UIImagePickerControllerQualityType videoQuality
 		{
 			get {
-			uint __ret = UP_UIImagePickerController_get_videoQuality(Uuid);			return (UIImagePickerControllerQualityType)__ret;
+			return (UIImagePickerControllerQualityType)UP_UIImagePickerController_get_videoQuality(Uuid);
 			}
 			set { UP_UIImagePickerController_set_videoQuality(Uuid, (uint)value); }
 		}

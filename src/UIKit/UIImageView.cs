@@ -199,7 +199,7 @@ public class UIImageView : UIView {
 	public UIImageView(UIImage image) : base (_newHelper) {
 		// A null image is passed as an empty identifier; a failed allocation leaves the identifier
 		// null, as in the other constructors.
-		var uuid = UP_UIImageView_alloc_initWithImage_("UIImageView", image != null ? image.Uuid : "") as string;
+		var uuid = UP_UIImageView_alloc_initWithImage_("UIImageView", image != null ? image.Uuid : "");
 		if (uuid != null && uuid.Length > 0) {
 			_Init("UIImageView", uuid);
 		} else {
@@ -207,7 +207,7 @@ public class UIImageView : UIView {
 		}
 	}
 	public UIImageView(UIImage image, UIImage highlightedImage) : base (_newHelper) {
-		var uuid = UP_UIImageView_alloc_initWithImage_highlightedImage_("UIImageView", image != null ? image.Uuid : "", highlightedImage != null ? highlightedImage.Uuid : "") as string;
+		var uuid = UP_UIImageView_alloc_initWithImage_highlightedImage_("UIImageView", image != null ? image.Uuid : "", highlightedImage != null ? highlightedImage.Uuid : "");
 		if (uuid != null && uuid.Length > 0) {
 			_Init("UIImageView", uuid);
 		} else {
@@ -219,7 +219,7 @@ public class UIImageView : UIView {
 	{
 		// Allocates through the UIView frame initializer with the class name "UIImageView" so the
 		// native object is an image view; the Unity Rect is serialized for the call.
-		var uuid = UIView.UP_UIView_alloc_initWithFrame_("UIImageView", _Serializer._Serialize(frame)) as string;
+		var uuid = UIView.UP_UIView_alloc_initWithFrame_("UIImageView", _Serializer._Serialize(frame));
 		if (uuid != null && uuid.Length > 0) {
 			_Init("UIImageView", uuid);
 		} else {

@@ -139,10 +139,9 @@ public class UILabel : UIView {
 	/// </summary>
 	public virtual UIBaselineAdjustment baselineAdjustment {
 		get {
-			int stdOut = UP_UILabel_get_baselineAdjustment(Uuid);			
 			// The native int is cast straight to the enum with no range check, so an unknown value
 			// comes through as an unnamed member.
-			return (UIBaselineAdjustment) stdOut;
+			return (UIBaselineAdjustment) UP_UILabel_get_baselineAdjustment(Uuid);
 		}
 		set {
 			UP_UILabel_set_baselineAdjustment(Uuid, (int) value);
@@ -228,8 +227,7 @@ public class UILabel : UIView {
 		get {
 			// Line break mode travels as an unsigned int each way; the enum's values must match
 			// the native ones.
-			uint stdOut = UP_UILabel_get_lineBreakMode(Uuid);			
-			return (NSLineBreakMode) stdOut;
+			return (NSLineBreakMode) UP_UILabel_get_lineBreakMode(Uuid);
 		}
 		set {
 			UP_UILabel_set_lineBreakMode(Uuid, (uint) value);
@@ -361,9 +359,8 @@ public class UILabel : UIView {
 	/// </summary>
 	public virtual NSTextAlignment textAlignment {
 		get {
-			int stdOut = UP_UILabel_get_textAlignment(Uuid);			
 			// Alignment travels as an int each way; the enum's values must match the native ones.
-			return (NSTextAlignment) stdOut;
+			return (NSTextAlignment) UP_UILabel_get_textAlignment(Uuid);
 		}
 		set {
 			UP_UILabel_set_textAlignment(Uuid, (int) value);
@@ -408,7 +405,7 @@ public class UILabel : UIView {
 	{
 		// Allocates through the UIView frame initializer with the class name "UILabel"; a null or
 		// empty identifier leaves the wrapper with a null identifier.
-		var uuid = UIView.UP_UIView_alloc_initWithFrame_("UILabel", _Serializer._Serialize(frame)) as string;
+		var uuid = UIView.UP_UIView_alloc_initWithFrame_("UILabel", _Serializer._Serialize(frame));
 		if (uuid != null && uuid.Length > 0) {
 			_Init("UILabel", uuid);
 		} else {

@@ -36,9 +36,7 @@ namespace TELREVIK.iOS.Native.UIKit
       var _callback_inv = _callback(pickerView); // INVOKE!!!
       
       // The int result is serialized to a string because callbacks return strings to native code.
-      var _retValue = _Serializer._Serialize(_callback_inv);
-        
-      return _retValue;
+      return _Serializer._Serialize(_callback_inv);
     };
     
     private static _CallbackCache.HelperDelegate _set__pickerView_numberOfRowsInComponent__handler_value_callback = (Delegate _callbackGeneric, Dictionary<string, object> args) =>
@@ -53,9 +51,7 @@ namespace TELREVIK.iOS.Native.UIKit
       var component = (int) Convert.ChangeType(args["component"], typeof(int));
       var _callback_inv = _callback(pickerView, component); // INVOKE!!!
       
-      var _retValue = _Serializer._Serialize(_callback_inv);
-        
-      return _retValue;
+      return _Serializer._Serialize(_callback_inv);
     };
     
     // NOTE: Native Imports /////////////////////////////////////////////////

@@ -172,8 +172,7 @@ private static object _set__pickerView_rowHeightForComponent__handler_value_call
     var callback = _callbackGeneric as Func<UIPickerView, int, float>;
     var pickerView = _ObjectCache._Create(typeof(UIPickerView), args["pickerView"] as string) as UIPickerView;
     int component = (int) Convert.ChangeType(args["component"], typeof(int));
-    var retVal = _Serializer._Serialize(callback(pickerView, component));
-    return retVal;
+    return _Serializer._Serialize(callback(pickerView, component));
 }
 
 private static object _set__pickerView_titleForRow_forComponent__handler_value_callback(Delegate _callbackGeneric, Dictionary<string, object> args) {
@@ -181,8 +180,7 @@ private static object _set__pickerView_titleForRow_forComponent__handler_value_c
     var pickerView = _ObjectCache._Create(typeof(UIPickerView), args["pickerView"] as string) as UIPickerView;
     int row = (int) Convert.ChangeType(args["row"], typeof(int));
     int component = (int) Convert.ChangeType(args["component"], typeof(int));
-    var retVal = _Serializer._Serialize(callback(pickerView, row, component));
-    return retVal;
+    return _Serializer._Serialize(callback(pickerView, row, component));
 }
 
 private static object _set__pickerView_viewForRow_forComponent_reusingView__handler_value_callback(Delegate _callbackGeneric, Dictionary<string, object> args) {
@@ -193,16 +191,14 @@ private static object _set__pickerView_viewForRow_forComponent_reusingView__hand
     // A null or empty reuse identifier from native code yields whatever the object cache creates
     // for it; the handler must cope with having no view to reuse.
     var uiview = _ObjectCache._Create(typeof(UIView), args["view"] as string) as UIView;
-    var retVal = _Serializer._Serialize(callback(pickerView, row, component, uiview));
-    return retVal;
+    return _Serializer._Serialize(callback(pickerView, row, component, uiview));
 }
 
 private static object _set__pickerView_widthForComponent__handler_value_callback(Delegate _callbackGeneric, Dictionary<string, object> args) {
     var callback = _callbackGeneric as Func<UIPickerView, int, float>;
     var pickerView = _ObjectCache._Create(typeof(UIPickerView), args["pickerView"] as string) as UIPickerView;
     int component = (int) Convert.ChangeType(args["component"], typeof(int));
-    var retVal = _Serializer._Serialize(callback(pickerView, component));
-    return retVal;
+    return _Serializer._Serialize(callback(pickerView, component));
 }
 
 } // class UIPickerViewDelegate

@@ -142,9 +142,8 @@ public virtual object[] passthroughViews {
 
 public virtual UIPopoverArrowDirection popoverArrowDirection {
     get {
-        uint value = UP_UIPopoverController_get_popoverArrowDirection(Uuid);
         // The native value is a bit mask, so the enum may hold combined flags.
-        return (UIPopoverArrowDirection) value;
+        return (UIPopoverArrowDirection) UP_UIPopoverController_get_popoverArrowDirection(Uuid);
     }
 }
 

@@ -86,8 +86,7 @@ private static object _set__popoverControllerDidDismissPopover__handler_value_ca
 private static object _set__popoverControllerShouldDismissPopover__handler_value_callback(Delegate _callbackGeneric, Dictionary<string, object> args) {
     var callback = _callbackGeneric as Func<UIPopoverController, bool>;
     var popoverController = _ObjectCache._Create(typeof(UIPopoverController), args["popoverController"] as string) as UIPopoverController;
-    var retVal = _Serializer._Serialize(callback(popoverController));
-    return retVal;
+    return _Serializer._Serialize(callback(popoverController));
 }
 
 } // class UIPopoverControllerDelegate

@@ -313,10 +313,9 @@ namespace TELREVIK.iOS.Native.UIKit
         {
             get
             {
-                var eValue = UP_UITextField_get_borderStyle(Uuid);
                 // The native integer is cast without range checking, so an unknown native value
                 // yields an undefined enum member rather than an error.
-                return (UITextBorderStyle) eValue;
+                return (UITextBorderStyle) UP_UITextField_get_borderStyle(Uuid);
             }
             set
             {
@@ -334,8 +333,7 @@ namespace TELREVIK.iOS.Native.UIKit
         {
             get
             {
-                var eValue = UP_UITextField_get_clearButtonMode(Uuid);
-                return (UITextFieldViewMode) eValue;
+                return (UITextFieldViewMode) UP_UITextField_get_clearButtonMode(Uuid);
             }
             set
             {
@@ -502,8 +500,7 @@ namespace TELREVIK.iOS.Native.UIKit
         {
             get
             {
-                var eValue = UP_UITextField_get_leftViewMode(Uuid);
-                return (UITextFieldViewMode) eValue;
+                return (UITextFieldViewMode) UP_UITextField_get_leftViewMode(Uuid);
             }
             set
             {
@@ -571,8 +568,7 @@ namespace TELREVIK.iOS.Native.UIKit
         {
             get
             {
-                var eValue = UP_UITextField_get_rightViewMode(Uuid);
-                return (UITextFieldViewMode) eValue;
+                return (UITextFieldViewMode) UP_UITextField_get_rightViewMode(Uuid);
             }
             set
             {
@@ -606,8 +602,7 @@ namespace TELREVIK.iOS.Native.UIKit
         {
             get
             {
-                var eValue = UP_UITextField_get_textAlignment(Uuid);
-                return (NSTextAlignment) eValue;
+                return (NSTextAlignment) UP_UITextField_get_textAlignment(Uuid);
             }
             set
             {

@@ -66,8 +66,7 @@ namespace TELREVIK.iOS.Native.UIKit
             var range = (NSRange)_Serializer._Deserialize(args["range"]);
             var aString = args["aString"] as string;
             
-            var _result = _Serializer._Serialize(_callback(textField, range, aString));
-            return _result;
+            return _Serializer._Serialize(_callback(textField, range, aString));
         }
         
 
@@ -117,8 +116,7 @@ namespace TELREVIK.iOS.Native.UIKit
             System.Func<UITextField, bool> _callback = _callbackGeneric as System.Func<UITextField, bool>;
             var textField = _ObjectCache._Create(typeof(UITextField), args["textField"] as string) as UITextField;
             
-            var _result = _Serializer._Serialize(_callback(textField));
-            return _result;
+            return _Serializer._Serialize(_callback(textField));
         }
         
 
@@ -126,8 +124,7 @@ namespace TELREVIK.iOS.Native.UIKit
             System.Func<UITextField, bool> _callback = _callbackGeneric as System.Func<UITextField, bool>;
             var textField = _ObjectCache._Create(typeof(UITextField), args["textField"] as string) as UITextField;
             
-            var _result = _Serializer._Serialize(_callback(textField));
-            return _result;
+            return _Serializer._Serialize(_callback(textField));
         }
         
 
@@ -135,8 +132,7 @@ namespace TELREVIK.iOS.Native.UIKit
             System.Func<UITextField, bool> _callback = _callbackGeneric as System.Func<UITextField, bool>;
             var textField = _ObjectCache._Create(typeof(UITextField), args["textField"] as string) as UITextField;
             
-            var _result = _Serializer._Serialize(_callback(textField));
-            return _result;
+            return _Serializer._Serialize(_callback(textField));
         }
         
 
@@ -144,8 +140,7 @@ namespace TELREVIK.iOS.Native.UIKit
             System.Func<UITextField, bool> _callback = _callbackGeneric as System.Func<UITextField, bool>;
             var textField = _ObjectCache._Create(typeof(UITextField), args["textField"] as string) as UITextField;
             
-            var _result = _Serializer._Serialize(_callback(textField));
-            return _result;
+            return _Serializer._Serialize(_callback(textField));
         }
         #endregion
         #region Properties
@@ -228,7 +223,7 @@ namespace TELREVIK.iOS.Native.UIKit
         private System.Func<UITextField, bool> _textFieldShouldReturn__handler_ref;
         #endregion
         /// <summary>
-        /// The static constructor body is empty, so it only makes the static type initialise once.
+        /// The static constructor only reads _CoreInit._initialized, so the core's static setup runs first.
         /// </summary>
         static UITextFieldDelegate() {
             if (_CoreInit._initialized) {

@@ -150,7 +150,7 @@ namespace TELREVIK.iOS.Native.UIKit
         public virtual UIViewAutoresizing autoresizingMask {
             // The raw native mask is cast straight to the enum, so bits outside the defined flags
             // pass through unchanged.
-            get { var _result = UP_UIView_get_autoresizingMask(Uuid); return (UIViewAutoresizing) _result; }
+            get { return (UIViewAutoresizing) UP_UIView_get_autoresizingMask(Uuid); }
             set { UP_UIView_set_autoresizingMask(Uuid, (System.UInt32) value); }
         }
         
@@ -214,7 +214,7 @@ namespace TELREVIK.iOS.Native.UIKit
         
         public virtual UIViewContentMode contentMode {
             // Enum values are sent as Int32 and cast back without range checks.
-            get { var _result = UP_UIView_get_contentMode(Uuid); return (UIViewContentMode) _result; }
+            get { return (UIViewContentMode) UP_UIView_get_contentMode(Uuid); }
             set { UP_UIView_set_contentMode(Uuid, (Int32) value); }
         }
         
@@ -272,7 +272,7 @@ namespace TELREVIK.iOS.Native.UIKit
         public static bool InstancesRespondToSelector(string selectorName) {
             // 'BOOL' return type
             
-            return (bool)NSObject.UP_NSObject_instancesRespondToSelector("UIView", selectorName);
+            return NSObject.UP_NSObject_instancesRespondToSelector("UIView", selectorName);
                     }
         
         // Instance methods...

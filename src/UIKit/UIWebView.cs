@@ -242,10 +242,9 @@ namespace TELREVIK.iOS.Native.UIKit
         {
             get
             {
-                uint value = UP_UIWebView_get_dataDetectorTypes(this.Uuid);
                 // The native value is a bit mask passed as uint and cast straight to the enum, so
                 // combined flags come through unchanged.
-                return (UIDataDetectorTypes)(value);
+                return (UIDataDetectorTypes)(UP_UIWebView_get_dataDetectorTypes(this.Uuid));
             }
 
             set

@@ -200,8 +200,7 @@ namespace TELREVIK.iOS.Native.UIKit {
 			// through as a bare number instead of failing.
 			var __navigationType_2 = (UIWebViewNavigationType) Enum.ToObject(typeof(UIWebViewNavigationType), args["navigationType"]);
 			// The bool result is serialized to a string for the native side.
-			string _result = _Serializer._Serialize((object) (_callback(__webView_0, __request_1, __navigationType_2)));
-			return _result;
+			return _Serializer._Serialize(_callback(__webView_0, __request_1, __navigationType_2));
 		} // private static object _set__webView_shouldStartLoadWithRequest_navigationType__handler_value_callback(Delegate _callbackGeneric, Dictionary<string, object> args)
 		private static object _set__webViewDidFinishLoad__handler_value_callback(Delegate _callbackGeneric, Dictionary<string, object> args) {
 			// The queuing here matches the fail callback, so the web view wrapper is created on
