@@ -8,7 +8,7 @@ public class CalendarAndLocaleTests
     const uint YearMonthDay = (uint)(NSCalendarUnit.Year | NSCalendarUnit.Month | NSCalendarUnit.Day);
 
     [Fact]
-    public void Job09_CalendarsDateComponentsTimeZones()
+    public void CalendarsDateComponentsTimeZones()
     {
         NSCalendar calendar = NSCalendar.CurrentCalendar();
         DateTime date = new DateTime(2024, 2, 29, 12, 30, 0, DateTimeKind.Local);
@@ -31,7 +31,7 @@ public class CalendarAndLocaleTests
     }
 
     [Fact]
-    public void Job10_Locales()
+    public void Locales()
     {
         NSLocale locale = new NSLocale("fr_FR");
         Assert.Equal("fr_FR", locale.LocaleIdentifier());

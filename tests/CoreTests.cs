@@ -25,7 +25,7 @@ public class CoreTests
     }
 
     [Fact]
-    public void Job01_StartUpAndObjectLifetime()
+    public void StartUpAndObjectLifetime()
     {
         Assert.Same(NSOperationQueue.MainQueue(), NSOperationQueue.MainQueue());
         string uuid = DroppedWrapper();
@@ -51,7 +51,7 @@ public class CoreTests
     }
 
     [Fact]
-    public void Job02_PassingValues()
+    public void PassingValues()
     {
         var obj = new NSObject();
         var dict = new Dictionary<object, object> { ["k"] = "v", ["n"] = 2 };
@@ -71,7 +71,7 @@ public class CoreTests
     }
 
     [Fact]
-    public void Job03_BlocksOnTheMainQueue()
+    public void BlocksOnTheMainQueue()
     {
         int runs = 0;
         NSOperationQueue.MainQueue().AddOperation(() => runs++);

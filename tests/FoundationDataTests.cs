@@ -13,7 +13,7 @@ public class FoundationDataTests
     }
 
     [Fact]
-    public void Job06_ByteData()
+    public void ByteData()
     {
         byte[] bytes = { 1, 2, 3, 4, 5, 3, 4 };
         NSData data = NSData.FromByteArray(bytes);
@@ -40,7 +40,7 @@ public class FoundationDataTests
     }
 
     [Fact]
-    public void Job07_UrlsAndHttpObjects()
+    public void UrlsAndHttpObjects()
     {
         NSURL url = new NSURL("https://user@example.com:8080/a/b.txt?q=1#f");
         Assert.Equal(("https", "user", "example.com", 8080.0), (url.Scheme(), url.User(), url.Host(), url.Port()));
@@ -66,7 +66,7 @@ public class FoundationDataTests
     }
 
     [Fact]
-    public void Job08_IndexSets()
+    public void IndexSets()
     {
         NSIndexSet set = new NSIndexSet(new NSRange(2, 3));
         Assert.Equal((false, true, true, false), (set.ContainsIndex(1), set.ContainsIndex(2), set.ContainsIndex(4), set.ContainsIndex(5)));
@@ -84,7 +84,7 @@ public class FoundationDataTests
     }
 
     [Fact]
-    public void Job11_SmallValues()
+    public void SmallValues()
     {
         NSValue rect = NSValue.Value(new Rect(1, 2, 3, 4));
         Rect r = rect.CGRectValue();

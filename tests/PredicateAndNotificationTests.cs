@@ -11,7 +11,7 @@ public class PredicateAndNotificationTests
     }
 
     [Fact]
-    public void Job04_PredicatesAndExpressions()
+    public void PredicatesAndExpressions()
     {
         NSPredicate above3 = ValueAbove3();
         var five = new NSObject();
@@ -36,19 +36,19 @@ public class PredicateAndNotificationTests
     }
 
     [Fact]
-    public void Job05_Notifications()
+    public void Notifications()
     {
         NSNotificationCenter center = NSNotificationCenter.DefaultCenter();
         var got = new List<NSNotification>();
         Action<NSNotification> observer = note => got.Add(note);
-        center.AddObserver("Job05", null, observer);
-        center.PostNotificationName("Job05", null, new Dictionary<object, object> { { "score", 7 } });
+        center.AddObserver("ScoreChanged", null, observer);
+        center.PostNotificationName("ScoreChanged", null, new Dictionary<object, object> { { "score", 7 } });
         Assert.Single(got);
-        Assert.Equal("Job05", got[0].Name());
+        Assert.Equal("ScoreChanged", got[0].Name());
         Assert.Equal(7, got[0].UserInfo()["score"]);
 
-        center.RemoveObserver("Job05", null, observer);
-        center.PostNotificationName("Job05", null);
+        center.RemoveObserver("ScoreChanged", null, observer);
+        center.PostNotificationName("ScoreChanged", null);
         Assert.Single(got);
     }
 

@@ -11,7 +11,7 @@ using Xunit;
 public class UserInputTests
 {
     [Fact]
-    public void Job14_TextFields()
+    public void TextFields()
     {
         var field = new UITextField(new Rect(0, 0, 200, 30)) { text = "Hi", placeholder = "Name" };
         var seen = new List<string>();
@@ -38,7 +38,7 @@ public class UserInputTests
     }
 
     [Fact]
-    public void Job18_Alerts()
+    public void Alerts()
     {
         var alert = new UIAlertView("Save", "Keep your progress?", null, "Cancel", "Save");
         Assert.Equal(2, alert.AddButton("Later"));
@@ -63,7 +63,7 @@ public class UserInputTests
     }
 
     [Fact]
-    public void Job19_ImagePicker()
+    public void ImagePicker()
     {
         Assert.True(UIImagePickerController.IsSourceTypeAvailable(UIImagePickerControllerSourceType.PhotoLibrary));
         Assert.False(UIImagePickerController.IsSourceTypeAvailable(UIImagePickerControllerSourceType.Camera));
@@ -99,7 +99,7 @@ public class UserInputTests
     }
 
     [Fact]
-    public void Job20_WebView()
+    public void WebView()
     {
         var web = new UIWebView(new Rect(0, 0, 320, 480));
         var seen = new List<string>();
@@ -113,7 +113,7 @@ public class UserInputTests
         Assert.Same(url, web.request.URL());
         Assert.False(web.loading);
 
-        string path = Path.Combine(Path.GetTempPath(), "Job20_" + Guid.NewGuid() + ".html");
+        string path = Path.Combine(Path.GetTempPath(), "page_" + Guid.NewGuid() + ".html");
         File.WriteAllText(path, "<p>page</p>");
         var file = new NSURL(new Uri(path).AbsoluteUri);
         seen.Clear();
@@ -129,7 +129,7 @@ public class UserInputTests
     }
 
     [Fact]
-    public void Job21_Pickers()
+    public void Pickers()
     {
         string[][] rows = { new[] { "apple", "pear", "plum" }, new[] { "one", "two" } };
         var picker = new UIPickerView();
@@ -156,7 +156,7 @@ public class UserInputTests
     }
 
     [Fact]
-    public void Job22_Popovers()
+    public void Popovers()
     {
         var content = new UIViewController();
         var popover = new UIPopoverController(content);

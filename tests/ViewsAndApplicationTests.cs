@@ -10,7 +10,7 @@ using Xunit;
 public class ViewsAndApplicationTests
 {
     [Fact]
-    public void Job12_ViewsWindowsAndControllers()
+    public void ViewsWindowsAndControllers()
     {
         var parent = new UIView(new Rect(10, 20, 100, 50));
         var child = new UILabel(new Rect(0, 0, 30, 40));
@@ -63,7 +63,7 @@ public class ViewsAndApplicationTests
     }
 
     [Fact]
-    public void Job13_Labels()
+    public void Labels()
     {
         var label = new UILabel(new Rect(0, 0, 200, 100));
         var font = UIFont.SystemFontOfSize(20);
@@ -83,7 +83,7 @@ public class ViewsAndApplicationTests
     }
 
     [Fact]
-    public void Job17_ActivityIndicator()
+    public void ActivityIndicator()
     {
         var spinner = new UIActivityIndicatorView(UIActivityIndicatorViewStyle.Gray);
         Assert.Equal(UIActivityIndicatorViewStyle.Gray, spinner.activityIndicatorViewStyle);
@@ -97,7 +97,7 @@ public class ViewsAndApplicationTests
     }
 
     [Fact]
-    public void Job23_DeviceInformation()
+    public void DeviceInformation()
     {
         var device = UIDevice.CurrentDevice();
         Assert.Same(device, UIDevice.CurrentDevice());
@@ -128,7 +128,7 @@ public class ViewsAndApplicationTests
     }
 
     [Fact]
-    public void Job24_Application()
+    public void Application()
     {
         var app = UIApplication.SharedApplication();
         app.applicationIconBadgeNumber = 7;

@@ -1,6 +1,7 @@
 // Stand-in for the iPhone: the managed device. lib__Internal.so forwards every UP_* entry point
-// here; the device keeps the native objects, answers by the generic rules below, hands a job's real
-// work to the handler written for it, and calls the library back through the pointers it was given.
+// here; the device keeps the native objects, answers by the generic rules below, hands an entry
+// point's real work to the handler written for it, and calls the library back through the pointers
+// it was given.
 using System;
 using System.Collections.Generic;
 using System.Linq;
